@@ -118,9 +118,9 @@ namespace PDFConvert
             // a limit of 1930×1050.
             this.MaxWidth = workArea.Width + 10;
             this.MaxHeight = workArea.Height + 10;
-            // Selecting this item raises ListBox_SelectionChanged, which loads the PDF2Word page
-            // before m_IsLoaded is set.
-            this.lstPdf2Word.IsSelected = true;
+            // Selecting the first item of the expander opened by ModSeq (PDF2Word when none)
+            // raises ListBox_SelectionChanged, which loads its page before m_IsLoaded is set.
+            ((this.FindName("expander" + SystemInfos.Singleton.ModSeq) as Expander)?.Content as ListBox ?? this.lstPDF2Other).SelectedIndex = 0;
             m_IsLoaded = true;
         }
         #endregion
@@ -214,6 +214,7 @@ namespace PDFConvert
                 return;
             }
             var expander = sender as Expander;
+            SystemInfos.Singleton.ModSeq = expander.Name.Substring("expander".Length);
             if (expander.Name == "expander1")
             {
                 this.expander2.IsExpanded = false;

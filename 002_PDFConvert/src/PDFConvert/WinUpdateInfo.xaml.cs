@@ -61,8 +61,11 @@ namespace PDFConvert
 
         private static void Update()
         {
+            // Opens the download page of the new version in the browser.
             using (System.Diagnostics.Process proc = new System.Diagnostics.Process())
             {
+                proc.StartInfo.FileName = "https://www.vendor.example/pdfzhuanhuan";
+                proc.Start();
             }
         }
     }

@@ -84,7 +84,7 @@ namespace PDFConvert.WinForm
                 }
                 else
                 {
-                    str01 = str01 + "www.vendor.example" + args[0];
+                    str01 = str01 + "www.fenralix.com" + args[0];
                 }
 
                 ini_config ini = new ini_config("config.ini");
@@ -116,19 +116,19 @@ namespace PDFConvert.WinForm
 
                 // Mapped by prefix: "en-us" gives "en", "ja-jp" gives "ja", "zh-tw" or "zh-hk"
                 // gives "zh-tw", and any other name such as "zh-cn" or "de-de" gives "zh-cn".
-                if (str01.Substring(0, 2) == "en")
+                if (str01.StartsWith("en"))
                 {
                     str01 = "en";
                 }
                 else
                 {
-                    if (str01.Substring(0, 2) == "ja" || str01.Substring(2) == "jp")
+                    if (str01.StartsWith("ja") || str01.EndsWith("jp"))
                     {
                         str01 = "ja";
                     }
                     else
                     {
-                        if (str01.Substring(0, 5) == "zh-tw" || str01.Substring(0, 5) == "zh-hk")
+                        if (str01.StartsWith("zh-tw") || str01.StartsWith("zh-hk"))
                         {
                             str01 = "zh-tw";
                         }

@@ -34,7 +34,7 @@ namespace PDFConvert.WinForm
 
         public frmAutoUpdate()
         {
-            iniLanguage = ini_config.read_ini("language", "App");
+            iniLanguage = Program.iniLanguage;
             if (string.IsNullOrEmpty(iniLanguage))
             {
                 iniLanguage = CultureInfo.InstalledUICulture.Name;
@@ -72,7 +72,7 @@ namespace PDFConvert.WinForm
             this.Text = GetINI.Language_Load(iniLanguage, Name, "this.Text");
             SetLanguage();
             this.Text = GetINI.Language_Load(iniLanguage, Name, "this.Text");
-            pbShow1.BackgroundImage = System.Drawing.Image.FromFile(Application.StartupPath + "\\images\\AutoUpdate.png");
+            pbShow1.BackgroundImage = System.Drawing.Image.FromFile(Application.StartupPath + "/images/AutoUpdate.png");
 
             if (!cancelShow)
             {

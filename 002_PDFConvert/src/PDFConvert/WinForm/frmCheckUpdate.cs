@@ -27,7 +27,7 @@ namespace PDFConvert.WinForm
 
         #region=== Private Field ===
         private System.ComponentModel.IContainer components = null;
-        private string iniLanguage = ini_config.read_ini("language", "App");
+        private string iniLanguage = Program.iniLanguage;
         private string spath01 = string.Empty;
         private string spathicon = string.Empty;
 
@@ -59,12 +59,12 @@ namespace PDFConvert.WinForm
             ucProgressBar1.Visible = false;
 
             spath01 = Application.StartupPath + "\\" + iniLanguage + "\\";
-            spathicon = Application.StartupPath + "\\images\\";
+            spathicon = Application.StartupPath + "/images/";
 
             string downloadTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_05");
             lblContent.Text = downloadTip;
 
-            pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip01.png");
+            pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip01.png");
 
             #endregion
 
@@ -81,7 +81,7 @@ namespace PDFConvert.WinForm
             //关闭按钮
             pbClose.Top = 2;
             pbClose.Left = this.Width - 20;
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(spathicon + "childClose/close_01.png");
 
             this.Text = GetINI.Language_Load(iniLanguage, this.Name, "this.Text");
             uctlTitle.Text = Program.mainTitle;
@@ -269,7 +269,7 @@ namespace PDFConvert.WinForm
             lblConfirm.Text = GetINI.Language_Load(iniLanguage, this.Name, "lblConfirm.Text");
             lblOver.Text = GetINI.Language_Load(iniLanguage, this.Name, "lblOver.Text");
 
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_01.png");
         }
         #endregion
 
@@ -296,7 +296,7 @@ namespace PDFConvert.WinForm
             this.sRemoteInfo = string.Empty;
             aleadyNew = true;
 
-            if ((Program.httpVersionNew.Trim() ?? "") == "")
+            if ((Program.httpVersionNew.Trim() ?? "") == "" || urlDownload == null)
             {
                 #region 检测服务器版本
 
@@ -317,7 +317,7 @@ namespace PDFConvert.WinForm
                     checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
 
                     lblContent.Text = checkTip;
-                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip03.png");
+                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
                     return;
                 }
                 if (sRemoteInfo.Contains("status"))
@@ -325,7 +325,7 @@ namespace PDFConvert.WinForm
                     checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
 
                     lblContent.Text = checkTip;
-                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip03.png");
+                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
 
                     lblConfirm.Left = (this.Width - lblConfirm.Width) / 2;
 
@@ -339,17 +339,17 @@ namespace PDFConvert.WinForm
                 #endregion
             }
 
-            if ((!string.IsNullOrEmpty(Program.httpVersionNew) && !string.IsNullOrEmpty(oldVersion) && decimal.Parse(Program.httpVersionNew.Trim()) <= decimal.Parse(oldVersion.Trim())) || Program.httpVersionNew == string.Empty)
+            if ((!string.IsNullOrEmpty(Program.httpVersionNew) && !string.IsNullOrEmpty(oldVersion) && new System.Version(Program.httpVersionNew.Trim()) <= new System.Version(oldVersion.Trim())) || Program.httpVersionNew == string.Empty)
             {
                 checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
 
-                pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip03.png");
+                pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
 
                 aleadyNew = true;
             }
             else
             {
-                pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate\\tip02.png");
+                pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip02.png");
                 checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
                 checkTip = GetINI.strReplace(checkTip, "$S", new string[] { Program.httpVersionNew });
 
@@ -486,6 +486,7 @@ namespace PDFConvert.WinForm
                 }
                 stream.Close();
                 respStm.Close();
+                Process.Start(filename);
             }
             catch (Exception ex)
             {
@@ -495,7 +496,6 @@ namespace PDFConvert.WinForm
                 this.Close();
                 return;
             }
-            Process.Start(filename);
             Application.Exit();
             Process.GetCurrentProcess().Kill();
         }
@@ -510,7 +510,7 @@ namespace PDFConvert.WinForm
 
             if (e.Button == MouseButtons.Left)
             {
-                pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
+                pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_03.png");
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
@@ -518,17 +518,17 @@ namespace PDFConvert.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_03.png");
         }
 
         private void lblConfirm_MouseClick(object sender, MouseEventArgs e)

@@ -16,10 +16,10 @@ namespace PDFConvert.WinForm
     public partial class frmClearListTips : PDFConvert.bllSkinForm.SkinChild
     {
         /// <summary>
-        /// Raw config value, read as a field initializer before the constructor body runs; it gets
-        /// none of the lower-casing or alias mapping that Program.Main applies.
+        /// The language Program.Main chose, read as a field initializer before the constructor body
+        /// runs.
         /// </summary>
-        string iniLanguage = bllBase.ini_config.read_ini("language", "App");
+        string iniLanguage = Program.iniLanguage;
         string spath01 = string.Empty;
         string spathicon = string.Empty; 
         public frmClearListTips()
@@ -29,7 +29,7 @@ namespace PDFConvert.WinForm
             // For a language value of "en" this gives the startup folder followed by "\en\", which
             // is the folder xmlHandle is built on.
             spath01 = Application.StartupPath + @"\" + iniLanguage + @"\";
-            spathicon = Application.StartupPath + @"\images\";
+            spathicon = Application.StartupPath + @"/images/";
             xmlHandle xh = new xmlHandle(iniLanguage, spath01);
 
             xh.comPropertyForm(Name, this);
@@ -42,9 +42,9 @@ namespace PDFConvert.WinForm
             // Places the icon 2 pixels from the top and 20 pixels in from the form's current right
             // edge, using the width at this point in the constructor.
             pbClose.Left = Width - 20;
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_01.png");
 
-            pbShow1.BackgroundImage = Image.FromFile(Application.StartupPath + @"\images\AutoUpdate.png"); 
+            pbShow1.BackgroundImage = Image.FromFile(Application.StartupPath + @"/images/AutoUpdate.png"); 
             // Applied again after the background image is assigned, so whatever xmlHandle sets for
             // this picture box comes last.
             xh.comPropertyPictureBox(Name, pbShow1);
@@ -83,7 +83,7 @@ namespace PDFConvert.WinForm
             lblConfirm.Text = GetINI.Language_Load(iniLanguage, this.Name, "lblConfirm.Text");
             lblOver.Text = GetINI.Language_Load(iniLanguage, this.Name, "lblOver.Text");
 
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_01.png");
         }
 
         #region lblClose
@@ -97,7 +97,7 @@ namespace PDFConvert.WinForm
             {
                 // Only the left button closes the dialog; the pressed image is set first, then
                 // Cancel is returned.
-                pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_03.png");
+                pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_03.png");
 
                 DialogResult = DialogResult.Cancel;
                 this.Close();
@@ -106,17 +106,17 @@ namespace PDFConvert.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_03.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_03.png");
         }
         #endregion
 

@@ -2,10 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using PDFConvert.WinForm.Ucontrol;
-using PDFConvert.bllMyControl;
 using PDFConvert.bllSkinForm;
 using PDFConvert.WinForm.Ucontrol.CenterTab;
-using PDFConvert.bllControl;
 using PDFConvert.bllConvert;
 using System.IO;
 using System.Drawing;
@@ -23,7 +21,7 @@ namespace PDFConvert.WinForm
         string spathicon = string.Empty;
         public frmDownloadTip()
         {
-            iniLanguage = ini_config.read_ini("language", "App");
+            iniLanguage = Program.iniLanguage;
             if (string.IsNullOrEmpty(iniLanguage))
             {
                 iniLanguage = System.Globalization.CultureInfo.InstalledUICulture.Name;
@@ -32,7 +30,7 @@ namespace PDFConvert.WinForm
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.Text = GetINI.Language_Load(iniLanguage, this.Name, "this.Text");
             spath01 = Application.StartupPath + @"\" + iniLanguage + @"\";
-            bllBase.xmlHandle xh = new bllBase.xmlHandle(iniLanguage, spath01);
+            xmlHandle xh = new xmlHandle(iniLanguage, spath01);
             xh.comPropertyForm(this.Name, this);
             this.Text = GetINI.Language_Load(iniLanguage, this.Name, "this.Text");
             //
@@ -42,12 +40,12 @@ namespace PDFConvert.WinForm
             lblPrompt1.Text = GetINI.Language_Load(iniLanguage, "frmDownloadTip", "lblPrompt1");
             lblPrompt2.Text = GetINI.Language_Load(iniLanguage, "frmDownloadTip", "lblPrompt2");
             //
-            spathicon = Application.StartupPath + @"\images\";
+            spathicon = Application.StartupPath + @"/images/";
 
             pbClose.Top = 2;
             pbClose.Left = this.Width - 20;
             //按钮背景图片
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_01.png");
 
             ucProgressBarCircular2_1.Left = (this.Width - ucProgressBarCircular2_1.Width) / 2;
             //
@@ -77,7 +75,7 @@ namespace PDFConvert.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
-                pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_03.png");
+                pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_03.png");
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
@@ -85,17 +83,17 @@ namespace PDFConvert.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose\close_03.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_03.png");
         }
 
         private void threadGetVersion()
@@ -200,8 +198,8 @@ namespace PDFConvert.WinForm
                     this.Close();
                 }
 
-                //必须等待安装文件存在，否则文件过大会报错
-                while (true)
+                //必须等待安装文件存在，否则文件过大会报错（最多等60秒，安装被取消或装到别处时不会一直等下去）
+                for (int wait = 0; wait < 60; wait++)
                 {
                     if (File.Exists(hasFile) == false)
                     {

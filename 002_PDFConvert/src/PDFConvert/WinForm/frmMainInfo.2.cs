@@ -56,12 +56,12 @@ namespace PDFConvert.WinForm
         System.Drawing.Image frmRestore_h = Properties.Resources.widow_Restore_h;
         System.Drawing.Image frmMin = Properties.Resources.widow_min;
         System.Drawing.Image frmMin_h = Properties.Resources.widow_min_h;
-        System.Drawing.Image frmMenu = Image.FromFile(@"" + spathicon + @"frmMaininfo\btn-caidan-01.png");
-        System.Drawing.Image frmBuy = Image.FromFile(@"" + spathicon + @"frmMaininfo\btn-goumai-01.png");
-        System.Drawing.Image frmReg = Image.FromFile(@"" + spathicon + @"frmMaininfo\btn-zhuce-01.png");
-        System.Drawing.Image frmMenu_h = Image.FromFile(@"" + spathicon + @"frmMaininfo\btn-caidan-02.png");
-        System.Drawing.Image frmBuy_h = Image.FromFile(@"" + spathicon + @"frmMaininfo\btn-goumai-02.png");
-        System.Drawing.Image frmReg_h = Image.FromFile(@"" + spathicon + @"frmMaininfo\btn-zhuce-03.png");
+        System.Drawing.Image frmMenu = Image.FromFile(@"" + spathicon + @"frmMaininfo/btn-caidan-01.png");
+        System.Drawing.Image frmBuy = Image.FromFile(@"" + spathicon + @"frmMaininfo/btn-goumai-01.png");
+        System.Drawing.Image frmReg = Image.FromFile(@"" + spathicon + @"frmMaininfo/btn-zhuce-01.png");
+        System.Drawing.Image frmMenu_h = Image.FromFile(@"" + spathicon + @"frmMaininfo/btn-caidan-02.png");
+        System.Drawing.Image frmBuy_h = Image.FromFile(@"" + spathicon + @"frmMaininfo/btn-goumai-02.png");
+        System.Drawing.Image frmReg_h = Image.FromFile(@"" + spathicon + @"frmMaininfo/btn-zhuce-03.png");
         string txtReg = string.Empty;
         string txtBuy = string.Empty;
         string txtMenu = string.Empty;
@@ -118,11 +118,11 @@ namespace PDFConvert.WinForm
                 default:
                     this.tsmitemLanCN.Image = Properties.Resources.icon_spot_blue;
                     this.tsmitemLanCN.Font = new System.Drawing.Font("Microsoft YaHei", 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
-                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo\\bg_convertstep_zh-CN.png");
+                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo/bg_convertstep_zh-CN.png");
                     break;
                 case "en": this.tsmitemLanEN.Image = Properties.Resources.icon_spot_blue;
                     this.tsmitemLanEN.Font = new System.Drawing.Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
-                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo\\bg_convertstep_en.png");
+                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo/bg_convertstep_en.png");
                     this.lblCqq.Visible = false;
                     this.llblCqq.Visible = false;
                     this.lblCtel.Visible = false;
@@ -130,7 +130,7 @@ namespace PDFConvert.WinForm
                     break;
                 case "ja": this.tsmitemLanJA.Image = Properties.Resources.icon_spot_blue;
                     this.tsmitemLanJA.Font = new System.Drawing.Font("MS Mincho", 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
-                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo\\bg_convertstep_Ja.png");
+                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo/bg_convertstep_Ja.png");
                     this.lblCqq.Visible = false;
                     this.llblCqq.Visible = false;
                     this.lblCtel.Visible = false;
@@ -139,15 +139,15 @@ namespace PDFConvert.WinForm
                     break;
                 case "zh-tw": this.tsmitemLanTW.Image = Properties.Resources.icon_spot_blue;
                     this.tsmitemLanTW.Font = new System.Drawing.Font("Microsoft YaHei", 9F, FontStyle.Bold, GraphicsUnit.Point, 134);
-                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo\\bg_convertstep_zh-TW.png");
+                    ImgGuide = Image.FromFile(spathicon + "frmMaininfo/bg_convertstep_zh-TW.png");
                     break;
             }
             this.ucAnimation_StartConvert1.BringToFront();
-            this.ucAnimation_StartConvert1.filePath = spathicon + "frmMaininfo\\AnimationCircular\\zhuanhuan";
+            this.ucAnimation_StartConvert1.filePath = spathicon + "frmMaininfo/AnimationCircular/zhuanhuan";
             this.ucAnimation_StartConvert1.Visible = true;
             this.uctlStartconvert_01.Text = GetINI.Language_Load(iniLanguage, this.Name, "uctlStartconvert_01.Text");
-            this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01.png");
-            this.uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01_add.png");
+            this.uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01.png");
+            this.uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01_add.png");
             this.uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
             this.uctlStartconvert_02.Text = GetINI.Language_Load(iniLanguage, this.Name, "uctlStartconvert_02.Text");
 
@@ -417,9 +417,9 @@ namespace PDFConvert.WinForm
             txtMenu = lg_name_t[87];
 
             this.lblPDFEditor.ForeColor = Color.FromArgb(38, 143, 240);
-            this.lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_bj_01.jpg");
+            this.lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_bj_01.jpg");
             this.lblOCR.ForeColor = Color.FromArgb(184, 110, 22);
-            this.lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_ocr_01.jpg");
+            this.lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_ocr_01.jpg");
 
             this.picConvertstep.Image = ImgGuide;
 

@@ -225,6 +225,8 @@ namespace PDFConvert.WinForm
                     ChangeWindowMessageFilter(0x0049, MSGFLT_ADD);// 0x0049 = 73
                 }
                 #region 获取CPU核数
+                try // 没有 WMI 时（如 Mono）按默认核数
+                {
                 ManagementClass managementClass = new ManagementClass(new ManagementPath("Win32_Processor"));//WIN32各种硬件的查询接口  
                 ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();//获取句柄  
                 foreach (ManagementObject managementObject in managementObjectCollection)
@@ -246,6 +248,10 @@ namespace PDFConvert.WinForm
                     {
                         cpuNumber--;
                     }
+                }
+                }
+                catch (NotImplementedException)
+                {
                 }
                 #endregion
 
@@ -582,7 +588,7 @@ namespace PDFConvert.WinForm
                 {
                     //页签
                     string[] sPicBar = dic[((PDFConvert.WinForm.Ucontrol.ucPicNavigationBar)sender).Name].Split(',');
-                    Control[] pnlSon = this.Controls.Find(sPicBar[0], false);
+                    Control[] pnlSon = this.Controls.Find(sPicBar[0], true);
                     if (pnlSon.Length > 0)
                     {
                         Panel aftPnl = (Panel)pnlSon[0];//选择打开的菜单

@@ -154,7 +154,7 @@ namespace PDFConvert.WinForm {
         public void downloadEbookCore()
         {
             string sEbookCore = @"C:\Calibre2\ebook-convert.exe";
-            if (!File.Exists(sEbookCore))
+            if (!File.Exists(sEbookCore) && !File.Exists(ini_config.read_ini("EbookConvertPath", "App")))
             {
                 frmDownloadTip frmTmp = new frmDownloadTip();
                 frmTmp.StartPosition = FormStartPosition.CenterParent;
@@ -612,10 +612,10 @@ namespace PDFConvert.WinForm {
                         tsmiPageSet.Text = GetINI.Language_Load(iniLanguage, strKey, "tsmiPageSet.Text2");
                     }
 
-                    if (Program.appIsReg && (format == Fconstant.FORMAT.PDFToEn || format == Fconstant.FORMAT.PDFToKr || format == Fconstant.FORMAT.PdfToMarkdown || format == Fconstant.FORMAT.MarkdownToPdf || format == Fconstant.FORMAT.PDFToCHMOnLine || format == Fconstant.FORMAT.PDFToCHMByAPI || format == Fconstant.FORMAT.CHMToPDF || format == Fconstant.FORMAT.PdfToMarkdown || format == Fconstant.FORMAT.OfficeToImg)) {
+                    if (Program.appIsReg && !(format == Fconstant.FORMAT.FOfficeEncry || format == Fconstant.FORMAT.FPSMERGE || format == Fconstant.FORMAT.FPDFTOWORD || format == Fconstant.FORMAT.FPDFTOEXCEL || format == Fconstant.FORMAT.FPDFTOPPT || format == Fconstant.FORMAT.FPDFTOTXT || format == Fconstant.FORMAT.FPDFTOHTML || format == Fconstant.FORMAT.FPDFTOIMAGE || format == Fconstant.FORMAT.FPDFADDIMAGE || format == Fconstant.FORMAT.FPDFWTERMARK || format == Fconstant.FORMAT.FPDFKQMARK || format == Fconstant.FORMAT.FPDFTOCELLIDX)) {
                         tsmiPageSet.Enabled = false;
                     }
-                    if (Program.appIsReg && (format == Fconstant.FORMAT.OfficeToImg || format == Fconstant.FORMAT.PDFToWordDocx || format == Fconstant.FORMAT.PDFToWordRtf || format == Fconstant.FORMAT.PDFToExcelXls)) {
+                    if (Program.appIsReg && (format == Fconstant.FORMAT.FTEXTMERGE || format == Fconstant.FORMAT.FPDFADDIMAGE || format == Fconstant.FORMAT.FPDFWTERMARK || format == Fconstant.FORMAT.FPDFKQMARK || format == Fconstant.FORMAT.FPDFWTERMARKCHINESE)) {
                         tsmiAddWater.Enabled = true;
                     } else {
                         tsmiAddWater.Enabled = false;

@@ -12,6 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 using PDFConvert.bllBase;
 using PDFConvert.bllConvert;
+using Convert = System.Convert;
 using PDFConvert.WinForm.Ucontrol;
 using System.Runtime.InteropServices.ComTypes;
 using System.Management;
@@ -246,8 +247,8 @@ namespace PDFConvert.WinForm
         //开始转换按钮事件
         private void picStartconvert_MouseClick(object sender, MouseEventArgs e)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert03.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert03_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert03.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert03_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(113, 194, 29);
             if (lviewFile.Items.Count < 1)
             {

@@ -10,6 +10,7 @@ using System.Data;
 
 using PDFConvert.bllBase;
 using PDFConvert.bllConvert;
+using Convert = PDFConvert.bllConvert.Convert;
 using PDFConvert.bllSkinForm;
 using PDFConvert.WinForm;
 using PDFConvert.WinForm.Ucontrol;
@@ -70,6 +71,7 @@ namespace PDFConvert.WinForm
 
                     lock (fileQueue)
                     {
+                        item = null;
                         if (null != fileQueue && fileQueue.Count > 0)
                         {
                             item = fileQueue.Dequeue();
@@ -389,7 +391,7 @@ namespace PDFConvert.WinForm
                 {
                     frmRegDlg rFrm = new frmRegDlg();
                     rFrm.StartPosition = FormStartPosition.CenterParent;
-                    rFrm.ShowDialog();
+                    rFrm.ShowDialog(this);
                     if (rFrm.DialogResult == DialogResult.OK)
                     {
                          
@@ -420,7 +422,7 @@ namespace PDFConvert.WinForm
             {
                 frmRegDlg rFrm = new frmRegDlg();
                 rFrm.StartPosition = FormStartPosition.CenterParent;
-                rFrm.ShowDialog();
+                rFrm.ShowDialog(this);
                 if (rFrm.DialogResult == DialogResult.OK)
                 {
                     reg objreg = new reg();
@@ -673,8 +675,8 @@ namespace PDFConvert.WinForm
         #region 开始转换按钮区
         private void picStartconvert_01_Setting(bool xEnabled)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(0xFF, 0xFF, 0xFF);
         }
         #endregion 开始转换按钮区
@@ -864,7 +866,7 @@ namespace PDFConvert.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
-                visitHttpAddress("galvitia");
+                visitHttpAddress("xunjie");
             }
         }
         #endregion

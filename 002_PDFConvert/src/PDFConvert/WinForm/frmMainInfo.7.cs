@@ -354,36 +354,36 @@ namespace PDFConvert.WinForm
         //开始转换鼠标移入
         private void picStartconvert_MouseEnter(object sender, EventArgs e)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert02.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert02_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert02.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert02_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(113, 194, 29);
         }
         //鼠标按下
         private void picStartconvert_MouseDown(object sender, MouseEventArgs e)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert03.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert03_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert03.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert03_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(113, 194, 29);
         }
         //鼠标移出
         private void picStartconvert_MouseLeave(object sender, EventArgs e)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
         }
         //鼠标弹起
         private void uctlStartconvert_MouseUp(object sender, MouseEventArgs e)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
         }
 
         private void uctlStartconvert_MouseLeave(object sender, EventArgs e)
         {
-            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01.png");
-            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo\\icon_startconvert01_add.png");
+            uctlStartconvert_02.BackgroundImage = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01.png");
+            uctlStartconvert_02.Image = Image.FromFile(spathicon + "frmMaininfo/icon_startconvert01_add.png");
             uctlStartconvert_02.ForeColor = Color.FromArgb(255, 255, 255);
         }
         //关闭软件
@@ -488,19 +488,19 @@ namespace PDFConvert.WinForm
         private void lblPDFEditor_MouseEnter(object sender, EventArgs e)
         {
             lblPDFEditor.ForeColor = Color.FromArgb(38, 143, 240);
-            lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_bj_02.jpg");
+            lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_bj_02.jpg");
         }
 
         private void lblPDFEditor_MouseLeave(object sender, EventArgs e)
         {
             lblPDFEditor.ForeColor = Color.FromArgb(38, 143, 240);
-            lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_bj_01.jpg");
+            lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_bj_01.jpg");
         }
 
         private void lblPDFEditor_MouseDown(object sender, MouseEventArgs e)
         {
             lblPDFEditor.ForeColor = Color.FromArgb(255, 255, 255);
-            lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_bj_03.jpg");
+            lblPDFEditor.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_bj_03.jpg");
         }
 
         private void lblPDFEditor_MouseClick(object sender, MouseEventArgs e)
@@ -520,7 +520,7 @@ namespace PDFConvert.WinForm
                     frmDownloadTip dt = new frmDownloadTip();
                     dt.StartPosition = FormStartPosition.CenterParent;
                     dt.urlDownload = "http://www.updates.example/pdf/update/ver2/pdfeditor/" + Program.httpVersionCurrent
-                        + " / " + Program.setupName + " / " + Program.httpMachineCode;
+                        + "/" + Program.setupName + "/" + Program.httpMachineCode;
                     dt.softName = "GalvitiaPDFEditor";
                     dt.ifRandom = false;
                     dt.ifUnzip = false;
@@ -536,19 +536,19 @@ namespace PDFConvert.WinForm
         private void lblOCR_MouseEnter(object sender, EventArgs e)
         {
             lblOCR.ForeColor = Color.FromArgb(184, 110, 22);
-            lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_ocr_02.jpg");
+            lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_ocr_02.jpg");
         }
 
         private void lblOCR_MouseLeave(object sender, EventArgs e)
         {
             lblOCR.ForeColor = Color.FromArgb(184, 110, 22);
-            lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_ocr_01.jpg");
+            lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_ocr_01.jpg");
         }
 
         private void lblOCR_MouseDown(object sender, MouseEventArgs e)
         {
             lblOCR.ForeColor = Color.FromArgb(255, 255, 255);
-            lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo\\soft_ocr_03.jpg");
+            lblOCR.BackgroundImg = Image.FromFile(spathicon + "frmMaininfo/soft_ocr_03.jpg");
         }
 
         private void lblOCR_MouseClick(object sender, MouseEventArgs e)
@@ -568,7 +568,7 @@ namespace PDFConvert.WinForm
                     frmDownloadTip dt = new frmDownloadTip();
                     dt.StartPosition = FormStartPosition.CenterParent;
                     dt.urlDownload = "http://www.updates.example/pdf/update/ver2/pdfocr/" + Program.httpVersionCurrent
-                        + " / " + Program.setupName + " / " + Program.httpMachineCode;
+                        + "/" + Program.setupName + "/" + Program.httpMachineCode;
                     dt.softName = "JSOCR";
                     dt.ifRandom = false;
                     dt.ifUnzip = false;
@@ -594,6 +594,8 @@ namespace PDFConvert.WinForm
 
         private static int Is64Bit()
         {
+            try
+            {
             ConnectionOptions oConn = new ConnectionOptions();
             ManagementScope oMs = new ManagementScope("\\\\localhost", oConn);
             ObjectQuery oQuery = new ObjectQuery("select AddressWidth from Win32_Processor");
@@ -604,6 +606,11 @@ namespace PDFConvert.WinForm
             foreach (ManagementObject oReturn in oReturnCollection)
                 str64Bit = oReturn["AddressWidth"].ToString();
             return str64Bit == "64" ? 64 : 32;
+            }
+            catch (NotImplementedException) // 没有 WMI 时（如 Mono）
+            {
+                return Environment.Is64BitOperatingSystem ? 64 : 32;
+            }
         }
 
         private void DownloadBCL()

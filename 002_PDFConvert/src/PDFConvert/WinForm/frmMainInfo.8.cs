@@ -130,7 +130,7 @@ namespace PDFConvert.WinForm
         #region 属性变量
 
         private static String iniLanguage = Program.iniLanguage;
-        private static string spathicon = Application.StartupPath + @"\images\";
+        private static string spathicon = Application.StartupPath + @"/images/";
         #endregion
 
         #region 页面控件变量

@@ -21,7 +21,7 @@ namespace PDFConvert.WinForm
         public frmPasswordDlg(string file_name)
         {
             this.file_name = file_name;
-            iniLanguage = ini_config.read_ini("language", "App");
+            iniLanguage = Program.iniLanguage;
             if (string.IsNullOrEmpty(iniLanguage))
             {
                 iniLanguage = System.Globalization.CultureInfo.InstalledUICulture.Name;
@@ -29,7 +29,7 @@ namespace PDFConvert.WinForm
             InitializeComponent();
 
             spath01 = Application.StartupPath + "\\" + iniLanguage + "\\";
-            spathicon = Application.StartupPath + "\\images\\";
+            spathicon = Application.StartupPath + "/images/";
             xmlHandle xmlHelper = new xmlHandle(iniLanguage, spath01);
             xmlHelper.comPropertyForm(this.Name, this);
             xmlHelper.comPropertyLabel(this.Name, lblConfirm);
@@ -48,7 +48,7 @@ namespace PDFConvert.WinForm
             string content = PDFConvert.bllBase.GetINI.Language_Load(iniLanguage, Name, "uctlContent1.Text");
             uctlContent1.Text = content;
             xmlHelper.comPropertyLabel(this.Name, uctlContent1);
-            string sImgPath = Application.StartupPath + "\\images\\";
+            string sImgPath = Application.StartupPath + "/images/";
             uctlContent1.Image = Image.FromFile(sImgPath + "jiami.png");
 
             content = PDFConvert.bllBase.GetINI.Language_Load(iniLanguage, Name, "uctlContent2.Text");
@@ -64,7 +64,7 @@ namespace PDFConvert.WinForm
 
             pbClose.Top = 2;
             pbClose.Left = this.Width - 20;
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_01.png");
         }
         //窗口加载
         private void frmPasswordDlg_Load(object sender, EventArgs e)
@@ -89,7 +89,7 @@ namespace PDFConvert.WinForm
         {
             if (e.Button == MouseButtons.Left)
             {
-                pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_03.png");
+                pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_03.png");
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
@@ -97,17 +97,17 @@ namespace PDFConvert.WinForm
         //鼠标移处关闭按钮
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_02.png");
         }
         //鼠标移除关闭按钮
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_01.png");
         }
         // 鼠标按下关闭
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.Image = Image.FromFile(spathicon + "childClose\\close_03.png");
+            pbClose.Image = Image.FromFile(spathicon + "childClose/close_03.png");
         }
         //确定按钮
         private void lblConfirm_MouseClick(object sender, MouseEventArgs e)

@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 
-using PDFConvert.Models;
-using PDFConvert.WinForm.Common;
 using PDFConvert.bllBase;
 using PDFConvert.WinForm.Ucontrol;
+using Version = PDFConvert.bllBase.Version;
 namespace PDFConvert.WinForm
 {
     public partial class frmRegDlg : bllSkinForm.SkinChild
@@ -35,14 +34,14 @@ namespace PDFConvert.WinForm
             InitializeComponent();
 
             //语言
-            iniLanguage = ini_config.read_ini("language", "App");
+            iniLanguage = Program.iniLanguage;
             if (string.IsNullOrEmpty(iniLanguage))
             {
                 iniLanguage = System.Globalization.CultureInfo.InstalledUICulture.Name;
             }
 
             spath01 = Application.StartupPath + "\\" + iniLanguage + "\\";
-            pagthicon = Application.StartupPath + "\\images\\";
+            pagthicon = Application.StartupPath + "/images/";
 
             xmlHandle xml = new xmlHandle(iniLanguage, spath01);
 
@@ -61,13 +60,13 @@ namespace PDFConvert.WinForm
                     //Reg
                     xml.comPropertyTextBox(this.Name, txtRegCode);
                     //Eys
-                    pbShow1.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\show1.png");
+                    pbShow1.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/show1.png");
                     xml.comPropertyPictureBox(this.Name, pbShow1);
-                    pbShow2.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\show2.png");
+                    pbShow2.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/show2.png");
                     xml.comPropertyPictureBox(this.Name, pbShow2);
 
 
-                    pbShow3.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\show3.png");
+                    pbShow3.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/show3.png");
                     xml.comPropertyPictureBox(this.Name, pbShow3);
 
                     //label content
@@ -75,7 +74,7 @@ namespace PDFConvert.WinForm
 
 
                     //复制按钮
-                    picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-01.png");
+                    picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/btn-copy-01.png");
                     xml.comPropertyPictureBox(this.Name, picCopy);
 
                     //使用
@@ -106,7 +105,7 @@ namespace PDFConvert.WinForm
                 //关闭
                 pbClose.Top = 2;
                 pbClose.Left = this.Width - 20;
-                pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose\\close_01.png");
+                pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose/close_01.png");
             }
         }
 
@@ -172,11 +171,11 @@ namespace PDFConvert.WinForm
                 MessageBox.Show(MSG_Info, MSG_Alert, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 try
                 {
-                    Process.Start(@" http://www.pdfshop.example/pdf/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
+                    Process.Start(@"http://www.pdfshop.example/pdf/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
                 }
                 catch
                 {
-                    Process.Start("iexplore.exe", @" http://www.pdfshop.example/pdf/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
+                    Process.Start("iexplore.exe", @"http://www.pdfshop.example/pdf/buy/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
                 }
             }
 
@@ -239,17 +238,17 @@ namespace PDFConvert.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose\\close_02.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose/close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose/close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose\\close_03.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pagthicon + "childClose/close_03.png");
         }
 
         private void pbClose_MouseClick(object sender, MouseEventArgs e)
@@ -364,12 +363,12 @@ namespace PDFConvert.WinForm
 
         private void picCopy_MouseLeave(object sender, EventArgs e)
         {
-            picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-01.png");
+            picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/btn-copy-01.png");
         }
 
         private void picCopy_MouseEnter(object sender, EventArgs e)
         {
-            picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-02.png");
+            picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/btn-copy-02.png");
         }
 
         private void frmRegDlg_Activated(object sender, EventArgs e)
@@ -379,7 +378,7 @@ namespace PDFConvert.WinForm
 
         private void picCopy_MouseDown(object sender, MouseEventArgs e)
         {
-            picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg\btn-copy-03.png");
+            picCopy.Image = System.Drawing.Image.FromFile(pagthicon + @"frmRegDlg/btn-copy-03.png");
         }
     }
 }

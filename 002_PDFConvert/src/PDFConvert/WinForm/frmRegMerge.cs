@@ -35,7 +35,7 @@ namespace PDFConvert.WinForm
 
         public frmRegMerge()
         {
-            iniLanguage = ini_config.read_ini("language", "App");
+            iniLanguage = Program.iniLanguage;
             if (string.IsNullOrEmpty(iniLanguage))
             {
                 iniLanguage = CultureInfo.InstalledUICulture.Name;
@@ -49,7 +49,7 @@ namespace PDFConvert.WinForm
             pp.comPropertyLabel(Name, lblConfirm);
             pp.comPropertyLabel(Name, lblOver);
 
-            pathicon = System.Windows.Forms.Application.StartupPath + "\\images\\";
+            pathicon = System.Windows.Forms.Application.StartupPath + "/images/";
 
             lblOver.Image = System.Drawing.Image.FromFile(pathicon + "zbzhuce.png");
             lblConfirm.Image = System.Drawing.Image.FromFile(pathicon + "zbgoumai.png");
@@ -98,7 +98,7 @@ namespace PDFConvert.WinForm
 
             pbClose.Top = 2 ;
             pbClose.Left = Width - 20;
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose/close_01.png");
         }
 
         private void pbClose_MouseClick(object sender, MouseEventArgs e)
@@ -112,17 +112,17 @@ namespace PDFConvert.WinForm
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose\\close_02.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose/close_02.png");
         }
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose\\close_01.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose/close_01.png");
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.Image = System.Drawing.Image.FromFile(pathicon + "childClose\\close_03.png");
+            pbClose.Image = System.Drawing.Image.FromFile(pathicon + "childClose/close_03.png");
         }
 
         private void lblOver_MouseClick(object sender, MouseEventArgs e)
