@@ -823,7 +823,7 @@ namespace PDFConvert.WinForm
                 #region 批量转换
                 if (!string.IsNullOrEmpty(fileArgs))
                 {
-                    string fnameSplit = fileArgs.ToLower().Replace("www.fenralix.com", "@").Replace("AlreadyRun".ToLower(), "");
+                    string fnameSplit = fileArgs.Replace("www.fenralix.com", "@").Replace("AlreadyRun", "");
                     string[] aFileArray = fnameSplit.Split('@');
                     if (aFileArray.Length != 0)
                     {
