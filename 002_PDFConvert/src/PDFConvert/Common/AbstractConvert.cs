@@ -147,6 +147,8 @@ namespace PDFConvert.Common
             convert.PageRange = mergeFiles == null ? string.Join(",", item.Pagelist) : "";
             convert.MaxPages = Transffer.sm_bReg ? 0 : SystemInfos.Singleton.MaxPage;
             convert.MergeFiles = mergeFiles;
+            convert.WordDoc = SystemInfos.Singleton.NotePat == "1";
+            convert.WordView = item.Pattern == ConvertPattern.Quality;
             try
             {
                 if (!convert.Can_work())

@@ -40,6 +40,7 @@ namespace PDFConvert.bllConvert
         public int MaxPages;
         public List<string> MergeFiles;
         public string OutputPath;
+        public bool WordDoc, WordView;  //无窗体时(WPF)的Word选项: doc(RTF) / 视图方式
 
         string inputPath, outputPrefix;
         Fconstant.FORMAT format;
@@ -327,8 +328,8 @@ namespace PDFConvert.bllConvert
         //PDF转Word: docx 或 doc(RTF); 编辑方式为成段文字, 视图方式保留页面的行
         void PdfToWord()
         {
-            bool doc = form != null && form.rbtnDoc.Checked;
-            bool view = form != null && form.rbtnView.Checked;
+            bool doc = form != null ? form.rbtnDoc.Checked : WordDoc;
+            bool view = form != null ? form.rbtnView.Checked : WordView;
             OutputPath = Native(outputPrefix) + (doc ? ".doc" : ".docx");
             //每页的段落: (左缩进点数, 字号, 文字)
             List<List<Tuple<double, double, string>>> pages = new List<List<Tuple<double, double, string>>>();
