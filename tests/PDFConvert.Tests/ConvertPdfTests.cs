@@ -87,10 +87,11 @@ namespace PDFConvert.Tests
                 info.Status = StatusType.Start;
                 frm.fileQueue.Enqueue(frm.lviewFile.Items[0]);
                 Thread worker = new Thread(() => Modal.Call(frm, "WorkThread", 0)) { IsBackground = true };
+                bool tipsSeen = false;
                 List<string> shown = Modal.Run(() =>
                 {
                     worker.Start();
-                    for (int i = 0; i < 300 && info.Status != StatusType.Done; i++)
+                    for (int i = 0; i < 300 && !(info.Status == StatusType.Done && tipsSeen); i++)
                     {
                         Application.DoEvents();
                         Thread.Sleep(50);
@@ -99,12 +100,12 @@ namespace PDFConvert.Tests
                 }, f =>
                 {
                     if (f is frmPasswordDlg) { ((frmPasswordDlg)f).new_password = "secret"; f.DialogResult = DialogResult.OK; }
-                    else f.DialogResult = DialogResult.Cancel;
+                    else { tipsSeen |= f is frmRegTips; f.DialogResult = DialogResult.Cancel; }
                 });
                 worker.Join(5000);
                 Assert.Equal("frmPasswordDlg", shown[0].Split('|')[0]);
                 // an unregistered copy shows the register notice after the conversion
-                Assert.Contains(shown, s => s.StartsWith("frmRegTips|"));
+                Assert.True(tipsSeen);
                 Assert.Equal(StatusType.Done, info.Status);
                 Assert.False(info.HasError);
                 Assert.Contains("Hello page 2", File.ReadAllText(Path.Combine(dir, "locked.txt")));
