@@ -579,14 +579,14 @@ namespace PDFConvert.WinForm
                                     string tit = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                                     string mssg = string.Empty;
 
-                                    if (isPrompt && oFileDialog.FileNames.Length == 1)
+                                    if (isPrompt && arrPath.Length == 1)
                                     {
                                         isPrompt = false;
                                         mssg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
                                         mssg = GetINI.strReplace(mssg, "$S", Path.GetFileName(FN));
                                         MessageBox.Show(mssg, tit, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
-                                    else if (isPrompt && oFileDialog.FileNames.Length != 1)
+                                    else if (isPrompt && arrPath.Length != 1)
                                     {
                                         isPrompt = false;
                                         mssg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
@@ -807,14 +807,14 @@ namespace PDFConvert.WinForm
                     {
                         string tit = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                         string mssg = string.Empty;
-                        if (isPrompt && oFileDialog.FileNames.Length == 1)
+                        if (isPrompt && files.Length == 1)
                         {
                             isPrompt = false;
                             mssg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
                             mssg = GetINI.strReplace(mssg, "$S", Path.GetFileName(FN));
                             MessageBox.Show(mssg, "Tips", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
-                        else if (isPrompt && oFileDialog.FileNames.Length != 1)
+                        else if (isPrompt && files.Length != 1)
                         {
                             isPrompt = false;
                             mssg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
