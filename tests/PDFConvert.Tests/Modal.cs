@@ -33,14 +33,19 @@ namespace PDFConvert.Tests
             return seen;
         }
 
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+
+        // private members of the form's own class or of a class it derives from
         public static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetField(name, Any) != null) return (T)t.GetField(name, Any).GetValue(o);
         }
 
         public static object Call(object o, string name, params object[] args)
         {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetMethod(name, Any) != null) return t.GetMethod(name, Any).Invoke(o, args);
         }
     }
 }
