@@ -65,8 +65,9 @@ namespace PDFConvert.Tests
             return conv;
         }
 
-        // the window's worker (frmMainInfo.WorkThread) converts the queued row beside its source, asking for the
-        // password of an encrypted PDF with frmPasswordDlg; the row ends Done with FileFullConvertPath on the result
+        // the window's worker (frmMainInfo.WorkThread) converts the queued row beside its source, in the row's own
+        // "convert to" choice over the window's function, asking for the password of an encrypted PDF with
+        // frmPasswordDlg; the row ends Done with FileFullConvertPath on the result
         [Fact]
         public void Worker_converts_a_row_of_the_window()
         {
@@ -80,9 +81,9 @@ namespace PDFConvert.Tests
             using (frmMainInfo frm = new frmMainInfo())
             {
                 IntPtr handle = frm.Handle;
-                typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, Fconstant.FORMAT.FPDFTOTXT);
+                typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, Fconstant.FORMAT.FPDFTOHTML);
                 typeof(frmMainInfo).GetField("outFolderSelect", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, "rbtnDirectoryO");
-                frm.lviewFile.AddFile(new ItemInfomation(pdf) { pageRangeSave = "" });
+                frm.lviewFile.AddFile(new ItemInfomation(pdf) { pageRangeSave = "", ConvertFormat = "File2TXT" });
                 ItemInfomation info = (ItemInfomation)frm.lviewFile.Items[0].Tag;
                 info.Status = StatusType.Start;
                 frm.fileQueue.Enqueue(frm.lviewFile.Items[0]);

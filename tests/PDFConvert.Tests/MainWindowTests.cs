@@ -160,6 +160,30 @@ namespace PDFConvert.Tests
             }
         }
 
+        // A6: the start-up work (onlyRunOnce, on its own thread once the window is activated) leaves the page-range
+        // cell's box to the window's thread, so that it takes clicks and keys
+        [Fact]
+        public void Start_up_work_leaves_the_page_range_box_to_the_window()
+        {
+            using (frmMainInfo frm = new frmMainInfo())
+            {
+                IntPtr handle = frm.Handle;
+                Modal.Run(() =>
+                {
+                    Modal.Call(frm, "MainInfo_Activated", frm, EventArgs.Empty);
+                    for (int i = 0; i < 300 && !Modal.Field<bool>(frm, "loadComplete"); i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                });
+                frm.isClose = true;
+                Control box = Modal.Field<Control>(frm, "uctblPage");
+                Assert.True(box.IsHandleCreated);
+                Assert.False(box.InvokeRequired);
+            }
+        }
+
         // A8: clearing asks with frmClearListTips; Cancel keeps the rows, OK empties the list
         [Fact]
         public void Clearing_the_list_asks_first()

@@ -3,8 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using PDFConvert.bllBase;
 using PDFConvert.bllConvert;
+using PDFConvert.WinForm;
 using PdfSharp.Pdf;
+using PdfSharp.Pdf.Filters;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace PDFConvert.Tests
@@ -62,6 +66,12 @@ namespace PDFConvert.Tests
             Assert.Empty(errors);
             Assert.Equal(new[] { "first page 1", "first page 2", "second page 1", "second page 2", "second page 3" },
                 PdfText(conInfo.OutputPath).Select(t => t.Substring(0, t.IndexOf(" filler"))));
+
+            // an encrypted file in a later row, without its password: the program's own message, naming that file
+            string locked = Pdf("locked", 1, "secret");
+            Program.iniLanguage = "en";
+            Run(first, Fconstant.FORMAT.FPSMERGE, c => c.MergeFiles = new List<string> { first, locked });
+            Assert.Contains(GetINI.Language_Load("en", "Convert.cs", "MSG_03").Replace("$S", "locked.pdf"), Assert.Single(errors));
         }
 
         [Fact]
@@ -88,6 +98,10 @@ namespace PDFConvert.Tests
             Assert.Empty(errors);
             Assert.True(new FileInfo(conInfo.OutputPath).Length < new FileInfo(pdf).Length / 2);
             Assert.Equal(PdfText(pdf), PdfText(conInfo.OutputPath));
+
+            // an already compressed PDF (a picture's) does not grow
+            string picture = Run(Image("picture.jpg", Color.Red), Fconstant.FORMAT.OfficeToImg).OutputPath;
+            Assert.True(new FileInfo(Run(picture, Fconstant.FORMAT.FPSCOMPRESS).OutputPath).Length <= new FileInfo(picture).Length);
         }
 
         [Fact]
@@ -95,12 +109,20 @@ namespace PDFConvert.Tests
         {
             string png = Image("a.png", Color.Green), jpg = Image("b.jpg", Color.Yellow);
             string pdf = Run(png, Fconstant.FORMAT.OfficeToImg, c => c.MergeFiles = new List<string> { png, jpg }).OutputPath;
+            using (PdfDocument doc = PdfReader.Open(pdf, PdfDocumentOpenMode.Modify))   // the JPEG behind an ASCII85 filter, as ReportLab writes it
+            {
+                PdfDictionary jpeg = doc.Internals.GetAllObjects().OfType<PdfDictionary>().Single(d => d.Elements.GetName("/Filter") == "/DCTDecode");
+                jpeg.Stream.Value = Filtering.Ascii85Decode.Encode(jpeg.Stream.Value);
+                jpeg.Elements["/Filter"] = new PdfArray(doc, new PdfName("/ASCII85Decode"), new PdfName("/DCTDecode"));
+                doc.Save(pdf = Path.Combine(dir, "c.pdf"));
+            }
 
             bllConvert.Convert conInfo = Run(pdf, Fconstant.FORMAT.FPSGETIMG);
 
             Assert.Empty(errors);
-            string[] images = Directory.GetFiles(conInfo.OutputPath, "a_*_*.*").Select(Path.GetFileName).OrderBy(f => f).ToArray();
-            Assert.Equal(new[] { "a_1_1.png", "a_2_1.jpg" }, images);
+            string[] images = Directory.GetFiles(conInfo.OutputPath, "c_*_*.*").Select(Path.GetFileName).OrderBy(f => f).ToArray();
+            Assert.Equal(new[] { "c_1_1.png", "c_2_1.jpg" }, images);
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(Path.Combine(dir, images[1])).Take(2));
             using (Image img = System.Drawing.Image.FromFile(Path.Combine(dir, images[1]))) Assert.Equal(120, img.Width);
         }
 

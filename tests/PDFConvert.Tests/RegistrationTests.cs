@@ -12,7 +12,7 @@ using Xunit;
 
 namespace PDFConvert.Tests
 {
-    // the licence check: without the vendor's secret (not shipped) no entry is the registration code
+    // the licence check: the vendor's code is not part of this source, so no entry is the registration code
     public class RegistrationTests : IDisposable
     {
         readonly string stored = ini_config.read_ini("RegCode", "App");

@@ -19,7 +19,10 @@ namespace PDFConvert.WinForm
     {
         private System.ComponentModel.IContainer components = null;
         private Fconstant.FORMAT format = Fconstant.FORMAT.FILE_PDF;
-        private Fconstant.FORMAT format2 = Fconstant.FORMAT.FILE_PDF;
+        //行菜单"转换为"给各行的格式 (ItemInfomation.ConvertFormat)
+        private static readonly Dictionary<string, Fconstant.FORMAT> format2 = new Dictionary<string, Fconstant.FORMAT> {
+            { "File2WORD", Fconstant.FORMAT.FPDFTOWORD }, { "File2EXCEL", Fconstant.FORMAT.FPDFTOEXCEL }, { "File2IMG", Fconstant.FORMAT.FPDFTOIMAGE },
+            { "File2HTML", Fconstant.FORMAT.FPDFTOHTML }, { "File2PPT", Fconstant.FORMAT.FPDFTOPPT }, { "File2TXT", Fconstant.FORMAT.FPDFTOTXT } };
         SynchronizationContext syncContext = null;
         public Dictionary<string, bool> diclst = new Dictionary<string, bool>();
         ini_config iniName = new ini_config("config.ini");

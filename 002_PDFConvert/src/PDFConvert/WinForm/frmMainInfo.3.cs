@@ -108,7 +108,8 @@ namespace PDFConvert.WinForm
 
                 License();
 
-                uctblPage.BackGroundText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_24");
+                //页码框的窗口要建在界面线程上, 否则它不接受点击和键入
+                this.Invoke((MethodInvoker)delegate { uctblPage.BackGroundText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_24"); });
 
                 //设置窗口初始状态
                 string strFolder = ini_config.read_ini("TargetDir", "App");//保存路径

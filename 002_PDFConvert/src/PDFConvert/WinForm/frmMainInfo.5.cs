@@ -599,27 +599,21 @@ namespace PDFConvert.WinForm
                 switch (crsName)
                 {
                     case ("tsmiConvertWord"):
-                        format2 = Fconstant.FORMAT.FPDFTOWORD;
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2WORD");
                         break;
                     case ("tsmiConvertExcel"):
-                        format2 = Fconstant.FORMAT.FPDFTOEXCEL;
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2EXCEL");
                         break;
                     case ("tsmiConvertPic"):
-                        format2 = Fconstant.FORMAT.FPDFTOIMAGE;
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2IMG");
                         break;
                     case ("tsmiConvertHtml"):
-                        format2 = Fconstant.FORMAT.FPDFTOHTML;
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2HTML");
                         break;
                     case ("tsmiConvertPpt"):
-                        format2 = Fconstant.FORMAT.FPDFTOPPT;
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2PPT");
                         break;
                     case ("tsmiConvertTxt"):
-                        format2 = Fconstant.FORMAT.FPDFTOTXT;
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2TXT");
                         break;
                 }

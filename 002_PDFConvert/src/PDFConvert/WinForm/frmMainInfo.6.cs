@@ -149,7 +149,7 @@ namespace PDFConvert.WinForm
 
                             string tempStr = file.ConvertFormat;
                             bool errorOccur = (string.IsNullOrEmpty(tempStr)) ? (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), format)) :
-                            (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), format2));
+                            (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), format2[tempStr]));
                             if (errorOccur)
                             {
                                 file.PersentValue = 0;
@@ -185,7 +185,7 @@ namespace PDFConvert.WinForm
                             }
                             else
                             {
-                                conInfo = new Convert(file.FileFullPath, sfilepath, format2, this);//创建实例
+                                conInfo = new Convert(file.FileFullPath, sfilepath, format2[tempStr], this);//创建实例
                             }
 
                             conInfo.ErrorMessageEvent += new ErrorMessageHandler(ins_ErrorMessageEvent);

@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
-using System.Windows.Forms;
 
 namespace PDFConvert.bllBase
 {
@@ -11,11 +9,6 @@ namespace PDFConvert.bllBase
     /// </summary>
     public class reg
     {
-        /// <summary>
-        /// 厂商密钥文件（放在程序目录，不随安装包发布）
-        /// </summary>
-        private static readonly string keyFile = Path.Combine(Application.StartupPath, "reg.key");
-
         /// <summary>
         /// 本机机器码（由网卡地址和CPU序列号得出）
         /// </summary>
@@ -33,16 +26,11 @@ namespace PDFConvert.bllBase
         }
 
         /// <summary>
-        /// 由机器码计算注册码；没有厂商密钥时返回 null，任何输入都不相等
+        /// 由机器码计算注册码；厂商的算法和密钥不在本源码中，返回 null，任何输入都不相等
         /// </summary>
         public string get_reg_code(string machine)
         {
-            string secret = File.Exists(keyFile) ? File.ReadAllText(keyFile).Trim() : "";
-            if (secret.Length == 0)
-            {
-                return null;
-            }
-            return Hex(new HMACSHA256(Encoding.UTF8.GetBytes(secret)).ComputeHash(Encoding.UTF8.GetBytes(machine)), 20);
+            return null;
         }
 
         /// <summary>

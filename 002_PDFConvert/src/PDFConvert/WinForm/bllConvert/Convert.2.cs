@@ -12,6 +12,7 @@ using PDFConvert.bllBase;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
+using UglyToad.PdfPig.Filters;
 using A = DocumentFormat.OpenXml.Drawing;
 using P = DocumentFormat.OpenXml.Presentation;
 using W = DocumentFormat.OpenXml.Wordprocessing;
@@ -232,17 +233,17 @@ namespace PDFConvert.bllConvert
             return string.Concat(p.Descendants().Select(e => e is A.Text ? ((A.Text)e).Text : e is A.Break ? "\n" : ""));
         }
 
-        //PDFsharp 打开: 输入文件用其密码, 密码不对时报密码错误
+        //PDFsharp 打开: 加密的文件用其密码 (合并时每个文件各自询问), 密码不对时报密码错误
         PdfDocument ReadPdf(string path, PdfDocumentOpenMode mode)
         {
-            string password = Native(path) == Native(inputPath) ? OpenPassword() : null;
+            string password = OpenPassword(path);
             try
             {
                 return PdfReader.Open(Native(path), password, mode);
             }
             catch (PdfReaderException) when (password != null)
             {
-                throw new Exception(Msg("MSG_03"));
+                throw new Exception(Msg("MSG_03", path));
             }
         }
 
@@ -298,11 +299,12 @@ namespace PDFConvert.bllConvert
             }
         }
 
-        //PDF压缩: 未压缩的流用 Flate 压缩
+        //PDF压缩: 未压缩的流用 Flate 压缩; 已压缩的 PDF 另存反而变大 (PDFsharp 总是加入 XMP 元数据), 没有删去页时就用原文件
         void CompressPdf()
         {
             using (PdfDocument doc = ReadPdf(inputPath, PdfDocumentOpenMode.Modify))
             {
+                bool allPages = SelectedPages(doc.PageCount).Count == doc.PageCount;
                 doc.Options.FlateEncodeMode = PdfFlateEncodeMode.BestCompression;
                 foreach (PdfDictionary dict in doc.Internals.GetAllObjects().OfType<PdfDictionary>())
                 {
@@ -310,10 +312,11 @@ namespace PDFConvert.bllConvert
                 }
                 Progress(50);
                 SavePdf(doc, Native(outputPrefix) + "_compress.pdf");
+                if (allPages && new FileInfo(OutputPath).Length > new FileInfo(Native(inputPath)).Length) File.Copy(Native(inputPath), OutputPath, true);
             }
         }
 
-        //提取图片: 每页的每张图片存为文件
+        //提取图片: 每页的每张图片存为文件; 不能转 PNG 的存其最后一个过滤器的数据 (去掉之前的如 ASCII85), JPEG 为 .jpg, JPEG2000 为 .jp2, 其他为 .bin
         void ExtractImages()
         {
             using (UglyToad.PdfPig.PdfDocument pdf = OpenPdf())
@@ -326,10 +329,16 @@ namespace PDFConvert.bllConvert
                     {
                         byte[] png;
                         string name = Native(outputPrefix) + "_" + pages[i] + "_" + (++k);
-                        UglyToad.PdfPig.Tokens.NameToken filter;
-                        if (img.TryGetPng(out png)) File.WriteAllBytes(name + ".png", png);
-                        else if (img.ImageDictionary.TryGet(UglyToad.PdfPig.Tokens.NameToken.Filter, out filter) && filter.Data == "JPXDecode") File.WriteAllBytes(name + ".jp2", img.RawBytes.ToArray());
-                        else File.WriteAllBytes(name + ".jpg", img.RawBytes.ToArray());
+                        if (img.TryGetPng(out png))
+                        {
+                            File.WriteAllBytes(name + ".png", png);
+                            continue;
+                        }
+                        IReadOnlyList<IFilter> filters = DefaultFilterProvider.Instance.GetFilters(img.ImageDictionary);
+                        Memory<byte> data = img.RawMemory;
+                        for (int f = 0; f < filters.Count - 1; f++) data = filters[f].Decode(data, img.ImageDictionary, DefaultFilterProvider.Instance, f);
+                        IFilter last = filters.LastOrDefault();
+                        File.WriteAllBytes(name + (last is DctDecodeFilter ? ".jpg" : last is JpxDecodeFilter ? ".jp2" : ".bin"), data.ToArray());
                     }
                     Progress((i + 1) * 100 / pages.Count);
                 }

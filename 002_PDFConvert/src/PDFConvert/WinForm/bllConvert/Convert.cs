@@ -190,35 +190,40 @@ namespace PDFConvert.bllConvert
         }
 
         /// <summary>
-        /// 打开 PDF 的密码: 预设的 Password, 否则 PDF 需要时用密码框询问; 没有则 null
+        /// 打开 PDF (默认输入文件) 的密码: 输入文件用预设的 Password, 否则 PDF 需要时用密码框询问 (输入文件只问一次);
+        /// 不加密则 null, 加密而没有输入密码则 ""
         /// </summary>
-        string OpenPassword()
+        string OpenPassword(string path = null)
         {
-            if (passwordAsked || Password != null) return Password;
-            passwordAsked = true;
+            path = path ?? inputPath;
+            bool input = Native(path) == Native(inputPath);
+            if (input && (passwordAsked || Password != null)) return Password;
+            passwordAsked |= input;
             try
             {
-                using (Pig.PdfDocument.Open(Native(inputPath))) { }
+                using (Pig.PdfDocument.Open(Native(path))) { }
                 return null;
             }
             catch (PdfDocumentEncryptedException)
             {
             }
+            string password = "";
             if (form != null)
             {
                 form.Invoke((MethodInvoker)delegate
                 {
-                    using (frmPasswordDlg dlg = new frmPasswordDlg(Path.GetFileName(Native(inputPath))))
+                    using (frmPasswordDlg dlg = new frmPasswordDlg(Path.GetFileName(Native(path))))
                     {
                         dlg.StartPosition = FormStartPosition.CenterParent;
                         if (dlg.ShowDialog(form) == DialogResult.OK)
                         {
-                            Password = dlg.new_password;
+                            password = dlg.new_password;
                         }
                     }
                 });
             }
-            return Password;
+            if (input) Password = password;
+            return password;
         }
 
         /// <summary>
@@ -237,11 +242,11 @@ namespace PDFConvert.bllConvert
         }
 
         /// <summary>
-        /// 语言文件 [Convert.cs] 中的提示, $S 为文件名
+        /// 语言文件 [Convert.cs] 中的提示, $S 为文件名 (默认输入文件)
         /// </summary>
-        string Msg(string key)
+        string Msg(string key, string path = null)
         {
-            return GetINI.strReplace(GetINI.Language_Load(Program.iniLanguage, "Convert.cs", key), "$S", Path.GetFileName(Native(inputPath)));
+            return GetINI.strReplace(GetINI.Language_Load(Program.iniLanguage, "Convert.cs", key), "$S", Path.GetFileName(Native(path ?? inputPath)));
         }
 
         //页面上的一行: 文字, 左边与底边位置(点, 自页面左下), 字号, 及按大间隔分开的各段(Excel 单元格)
