@@ -150,7 +150,7 @@ namespace PDFConvert.Tests
                 string path = Path.Combine(dir, name);
                 using (Bitmap bmp = new Bitmap(60, 40))
                 {
-                    using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.Green);
+                    using (Graphics g = Graphics.FromImage(bmp)) g.Clear(name == "a.png" ? Color.Green : Color.Red);
                     bmp.Save(path, ImageFormat.Png);
                 }
                 items.Add(Row(ConvertFormat.ImagesToPDF, path));
@@ -162,6 +162,13 @@ namespace PDFConvert.Tests
             Assert.All(items, item => Assert.Equal(StatusType.Success, item.Status));
             Assert.Equal(Path.Combine(dir, "a.docx"), items[1].FileConvertPath);
             Assert.Empty(Directory.GetFiles(dir, "*.pdf"));
+            // the pictures, in list order, are the images' own bytes
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(items[0].FileConvertPath, false))
+            {
+                MainDocumentPart main = doc.MainDocumentPart;
+                Assert.Equal(items.Select(item => File.ReadAllBytes(item.SourceFilePath)),
+                    main.Document.Body.Descendants<DocumentFormat.OpenXml.Drawing.Blip>().Select(blip => new BinaryReader(main.GetPartById(blip.Embed).GetStream()).ReadBytes(1 << 20)));
+            }
         }
 
         [Fact]
