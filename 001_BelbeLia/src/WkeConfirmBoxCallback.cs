@@ -4,5 +4,6 @@ using System.Runtime.InteropServices;
 namespace BelbeLia
 {
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void wkeConfirmBoxCallback(IntPtr webView, IntPtr param, IntPtr msg);
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal delegate bool wkeConfirmBoxCallback(IntPtr webView, IntPtr param, IntPtr msg);
 }

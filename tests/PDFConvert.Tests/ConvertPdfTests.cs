@@ -83,10 +83,17 @@ namespace PDFConvert.Tests
                 IntPtr handle = frm.Handle;
                 typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, Fconstant.FORMAT.FPDFTOHTML);
                 typeof(frmMainInfo).GetField("outFolderSelect", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, "rbtnDirectoryO");
+                // a row whose file is gone and one whose file another program holds come first: the worker tells of
+                // each and goes on to the next row
+                string busy = MakePdf(1);
+                frm.lviewFile.AddFile(new ItemInfomation(Path.Combine(dir, "gone.pdf")) { pageRangeSave = "" });
+                frm.lviewFile.AddFile(new ItemInfomation(busy) { pageRangeSave = "" });
                 frm.lviewFile.AddFile(new ItemInfomation(pdf) { pageRangeSave = "", ConvertFormat = "File2TXT" });
-                ItemInfomation info = (ItemInfomation)frm.lviewFile.Items[0].Tag;
+                ItemInfomation info = (ItemInfomation)frm.lviewFile.Items[2].Tag;
                 info.Status = StatusType.Start;
-                frm.fileQueue.Enqueue(frm.lviewFile.Items[0]);
+                foreach (ListViewItem row in frm.lviewFile.Items)
+                    frm.fileQueue.Enqueue(row);
+                FileStream held = new FileStream(busy, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
                 Thread worker = new Thread(() => Modal.Call(frm, "WorkThread", 0)) { IsBackground = true };
                 bool tipsSeen = false;
                 List<string> shown = Modal.Run(() =>
@@ -104,7 +111,10 @@ namespace PDFConvert.Tests
                     else { tipsSeen |= f is frmRegTips; f.DialogResult = DialogResult.Cancel; }
                 });
                 worker.Join(5000);
-                Assert.Equal("frmPasswordDlg", shown[0].Split('|')[0]);
+                held.Close();
+                Assert.Contains(PDFConvert.bllBase.GetINI.Language_Load("en", "frmMainInfo", "MSG_20"), shown[0]);
+                Assert.Contains(Path.GetFileName(busy), shown[1]);
+                Assert.Equal("frmPasswordDlg", shown[2].Split('|')[0]);
                 // an unregistered copy shows the register notice after the conversion
                 Assert.True(tipsSeen);
                 Assert.Equal(StatusType.Done, info.Status);

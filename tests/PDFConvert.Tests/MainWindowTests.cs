@@ -184,6 +184,29 @@ namespace PDFConvert.Tests
             }
         }
 
+        // A5: starting with no output folder asks for one instead of failing; a merge list whose non-PDF row is
+        // dropped keeps too few files and does not start
+        [Fact]
+        public void Start_refuses_no_output_folder_and_a_merge_left_with_one_PDF()
+        {
+            string jpg = Path.Combine(dir, "b.jpg");
+            File.WriteAllText(jpg, "x");
+            using (frmMainInfo frm = new frmMainInfo())
+            {
+                IntPtr handle = frm.Handle;
+                frm.lviewFile.AddFile(new ItemInfomation(MakePdf("a.pdf", 1)) { pageRangeSave = "" });
+                frm.lviewFile.AddFile(new ItemInfomation(jpg) { pageRangeSave = "" });
+                typeof(frmMainInfo).GetField("loadComplete", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, true);
+                var shown = Modal.Run(() => Modal.Call(frm, "startConversion"));
+                Assert.True(shown.Count == 1 && shown[0].Contains(Msg("MSG_15")), string.Join("\n", shown));
+                bool started = true;
+                shown = Modal.Run(() => started = frm.GetPdfFile_Count(2, true));
+                Assert.False(started);
+                Assert.Equal(1, frm.lviewFile.Items.Count);
+                Assert.Contains(Msg("MSG_17"), shown.Last());
+            }
+        }
+
         // A8: clearing asks with frmClearListTips; Cancel keeps the rows, OK empties the list
         [Fact]
         public void Clearing_the_list_asks_first()

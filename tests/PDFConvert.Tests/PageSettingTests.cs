@@ -44,6 +44,24 @@ namespace PDFConvert.Tests
             }
         }
 
+        // merge mode: while the row's page count is still being read, the setting is refused with the window's
+        // message, as in the other functions
+        [Fact]
+        public void CountNotYetReadIsRefusedInMergeMode()
+        {
+            using (frmMainInfo frm = new frmMainInfo())
+            {
+                typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, Fconstant.FORMAT.FPSMERGE);
+                frm.lviewFile.AddFile(new ItemInfomation("a.pdf"));
+                ListViewItem row = frm.lviewFile.Items[0];
+                row.SubItems[2].Text = "...";
+                Assert.NotEqual(System.IntPtr.Zero, frm.lviewFile.Handle);
+                row.Selected = true;
+                var shown = Modal.Run(() => Modal.Call(frm, "tsmiPageSet_Click", null, null));
+                Assert.True(shown.Count == 1 && shown[0].Contains(PDFConvert.bllBase.GetINI.Language_Load("en", "frmMainInfo", "MSG_31")), string.Join("\n", shown));
+            }
+        }
+
         // a range outside the file is refused with the dialog's message; an empty one means all pages ("")
         [Fact]
         public void RangeOutsideTheFileIsRefused()

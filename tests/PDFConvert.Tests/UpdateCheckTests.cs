@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using PDFConvert.bllBase;
 using PDFConvert.WinForm;
 using Xunit;
@@ -16,9 +19,8 @@ namespace PDFConvert.Tests
 
         private static readonly FieldInfo UrlDownload = typeof(frmCheckUpdate).GetField("urlDownload", BindingFlags.NonPublic | BindingFlags.Static);
 
-        // runs the dialog's check against a stand-in started with these settings, with the version the quiet check at
-        // start may have found; returns the dialog's message and the expected text of the given language key
-        private static string Check(string found, string key, out string expected, out string log, params string[] settings)
+        // runs act against a stand-in started with these settings, reached as the proxy; returns the stand-in's log
+        private static string Serve(System.Action act, params string[] settings)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -31,23 +33,48 @@ namespace PDFConvert.Tests
             try
             {
                 WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
-                Program.iniLanguage = "en";
-                Program.httpVersionNew = found;
-                UrlDownload.SetValue(null, null);
-                using (frmCheckUpdate frm = new frmCheckUpdate())
-                {
-                    frm.checkVersion();
-                    expected = GetINI.strReplace(GetINI.Language_Load("en", "frmCheckUpdate", key), "$S", new string[] { Program.httpVersionNew });
-                    return frm.Controls["lblContent"].Text;
-                }
+                act();
             }
             finally
             {
                 WebRequest.DefaultWebProxy = proxy;
                 server.Stop();
-                log = File.ReadAllText(logPath);
-                File.Delete(logPath);
             }
+            string log = File.ReadAllText(logPath);
+            File.Delete(logPath);
+            return log;
+        }
+
+        // runs the dialog's check on its own thread, as the dialog does, against a stand-in started with these
+        // settings, with the version the quiet check at start may have found; returns the dialog's message and the
+        // expected text of the given language key. The dialog's captions change on the dialog's thread only.
+        private static string Check(string found, string key, out string expected, out string log, params string[] settings)
+        {
+            string text = null, wanted = null;
+            log = Serve(() =>
+            {
+                Program.iniLanguage = "en";
+                Program.httpVersionNew = found;
+                UrlDownload.SetValue(null, null);
+                using (frmCheckUpdate frm = new frmCheckUpdate())
+                {
+                    bool offThread = false;
+                    Thread ui = Thread.CurrentThread;
+                    frm.Controls["lblContent"].TextChanged += (s, e) => offThread |= Thread.CurrentThread != ui;
+                    Thread check = new Thread(frm.checkVersion);
+                    check.Start();
+                    while (check.IsAlive)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    Assert.False(offThread);
+                    wanted = GetINI.strReplace(GetINI.Language_Load("en", "frmCheckUpdate", key), "$S", new string[] { Program.httpVersionNew });
+                    text = frm.Controls["lblContent"].Text;
+                }
+            }, settings);
+            expected = wanted;
+            return text;
         }
 
         [Fact]
@@ -86,6 +113,41 @@ namespace PDFConvert.Tests
             string text = Check("3.0.1.0", "MSG_03", out expected, out log, "version=3.0.1.0", "fail=0");
             Assert.Equal(expected, text);
             Assert.Equal("http://www.update-server.example/files/PDF_Update.exe", UrlDownload.GetValue(null));
+        }
+
+        // A13: the quiet check at start downloads the offered version; an installer without a valid signature is
+        // neither offered nor kept (no signature can be checked under Mono, so here every download is refused)
+        [Fact]
+        public void QuietUpdateRefusesAnUnsignedDownload()
+        {
+            string update = Path.Combine(Application.StartupPath, "Update", "PDF_Update.exe");
+            Program.httpVersionNew = "";
+            List<string> shown = null;
+            using (frmMainInfo frm = new frmMainInfo())
+            {
+                string log = Serve(() => shown = Modal.Run(() => Modal.Call(frm, "DownloadFile_Quiet")), "version=3.0.1.0", "fail=0", "size=2048", "delay=0");
+                Assert.Contains("download http://updates.example/files/PDF_Update.exe", log);
+            }
+            Assert.DoesNotContain(shown, f => f.StartsWith("frmAutoUpdate|"));
+            Assert.False(File.Exists(update));
+        }
+
+        // A13: the add-on download dialog fetches on its own thread; its close box and its closing change on the
+        // dialog's thread
+        [Fact]
+        public void DownloadDialogChangesItselfOnItsOwnThread()
+        {
+            Program.iniLanguage = "en";
+            using (frmDownloadTip dt = new frmDownloadTip { urlDownload = "http://www.pdftools.example/pdf/down/", softName = "addon", ifRandom = true })
+            {
+                bool offThread = false;
+                Thread ui = Thread.CurrentThread;
+                Control close = Modal.Field<Control>(dt, "pbClose");
+                close.VisibleChanged += (s, e) => offThread |= Thread.CurrentThread != ui;
+                string log = Serve(() => Modal.Run(() => dt.ShowDialog(), f => { }), "size=2048", "delay=0");
+                Assert.Contains("download http://www.pdftools.example/pdf/down/", log);
+                Assert.False(offThread);
+            }
         }
 
         [Fact]

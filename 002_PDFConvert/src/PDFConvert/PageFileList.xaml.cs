@@ -607,7 +607,7 @@ namespace PDFConvert
                 return;
             }
 
-            ItemInfomation itemInfo = dataFileList.SelectedItem as ItemInfomation;
+            ItemInfomation itemInfo = ((FrameworkElement)sender).DataContext as ItemInfomation;
 
             if (itemInfo.TotalPagesStr == "读取中")
             {

@@ -41,12 +41,14 @@ namespace PDFConvert.WinForm
 
         private string filename = string.Empty;
         private static string urlDownload;
+        private SynchronizationContext syncContext = null;   // 界面线程, 检查和下载线程经它改界面
         #endregion
 
         #region=== Contrutor ===
         public frmCheckUpdate()
         {
             InitializeComponent();
+            syncContext = SynchronizationContext.Current;
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
             #region 初始化
@@ -316,18 +318,24 @@ namespace PDFConvert.WinForm
                 {
                     checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
 
-                    lblContent.Text = checkTip;
-                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
+                    syncContext.Send(delegate
+                    {
+                        lblContent.Text = checkTip;
+                        pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
+                    }, null);
                     return;
                 }
                 if (sRemoteInfo.Contains("status"))
                 {
                     checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
 
-                    lblContent.Text = checkTip;
-                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
+                    syncContext.Send(delegate
+                    {
+                        lblContent.Text = checkTip;
+                        pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
 
-                    lblConfirm.Left = (this.Width - lblConfirm.Width) / 2;
+                        lblConfirm.Left = (this.Width - lblConfirm.Width) / 2;
+                    }, null);
 
                     return;
                 }
@@ -339,43 +347,46 @@ namespace PDFConvert.WinForm
                 #endregion
             }
 
-            if ((!string.IsNullOrEmpty(Program.httpVersionNew) && !string.IsNullOrEmpty(oldVersion) && new System.Version(Program.httpVersionNew.Trim()) <= new System.Version(oldVersion.Trim())) || Program.httpVersionNew == string.Empty)
+            syncContext.Send(delegate
             {
-                checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
+                if ((!string.IsNullOrEmpty(Program.httpVersionNew) && !string.IsNullOrEmpty(oldVersion) && new System.Version(Program.httpVersionNew.Trim()) <= new System.Version(oldVersion.Trim())) || Program.httpVersionNew == string.Empty)
+                {
+                    checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_02");
 
-                pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
+                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip03.png");
 
-                aleadyNew = true;
-            }
-            else
-            {
-                pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip02.png");
-                checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
-                checkTip = GetINI.strReplace(checkTip, "$S", new string[] { Program.httpVersionNew });
-
-
-                aleadyNew = false;
-            }
-
-            lblContent.Text = checkTip;
-
-            if (aleadyNew)
-            {
-                lblOver.Visible = false;
-                lblConfirm.Visible = true;
+                    aleadyNew = true;
+                }
+                else
+                {
+                    pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip02.png");
+                    checkTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_03");
+                    checkTip = GetINI.strReplace(checkTip, "$S", new string[] { Program.httpVersionNew });
 
 
-                lblOver.Visible = false;
-                lblConfirm.Visible = true;
-            }
-            else
-            {
-                ucProgressBar1.Left = lblContent.Left;
-                ucProgressBar1.Top = lblContent.Top - 16;
+                    aleadyNew = false;
+                }
 
-                lblOver.Visible = true;
-                lblConfirm.Visible = true;
-            }
+                lblContent.Text = checkTip;
+
+                if (aleadyNew)
+                {
+                    lblOver.Visible = false;
+                    lblConfirm.Visible = true;
+
+
+                    lblOver.Visible = false;
+                    lblConfirm.Visible = true;
+                }
+                else
+                {
+                    ucProgressBar1.Left = lblContent.Left;
+                    ucProgressBar1.Top = lblContent.Top - 16;
+
+                    lblOver.Visible = true;
+                    lblConfirm.Visible = true;
+                }
+            }, null);
         }
 
         public static string DeUnicode(string s)
@@ -440,7 +451,7 @@ namespace PDFConvert.WinForm
             #region Comments
             /*
              * 说明：点击确认按钮后，下载升级包到程序目录的Update文件夹
-             * 做法：下载完成后运行升级包，并退出本程序
+             * 做法：下载完成后, 数字签名有效时运行升级包，并退出本程序
             */
             #endregion
 
@@ -481,19 +492,23 @@ namespace PDFConvert.WinForm
                     stream.Write(buffer, 0, curSize);
                     curSize = respStm.Read(buffer, 0, buffer.Length);
                     float progress = (float)iRunSize / ((float)iSize) * 100;
-                    ucProgressBar1.Value = (int)Math.Round(progress, 0);
+                    if (iSize > 0) syncContext.Send(delegate { ucProgressBar1.Value = (int)Math.Round(progress, 0); }, null);
                     Application.DoEvents();
                 }
                 stream.Close();
                 respStm.Close();
+                pubMethod.CheckSignature(filename);
                 Process.Start(filename);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + "\r\n" + urlDownload + "\r\n请联系开发人员(下载网址可能不正确)", "Serious error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                this.DialogResult = DialogResult.Cancel;
-                this.Close();
+                syncContext.Send(delegate
+                {
+                    this.DialogResult = DialogResult.Cancel;
+                    this.Close();
+                }, null);
                 return;
             }
             Application.Exit();

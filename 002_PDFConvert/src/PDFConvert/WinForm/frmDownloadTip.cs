@@ -19,6 +19,7 @@ namespace PDFConvert.WinForm
         string spath01 = string.Empty;
         ini_config ini = new ini_config("config.ini");
         string spathicon = string.Empty;
+        SynchronizationContext syncContext = null;   // 界面线程, 下载线程经它改界面
         public frmDownloadTip()
         {
             iniLanguage = Program.iniLanguage;
@@ -27,6 +28,7 @@ namespace PDFConvert.WinForm
                 iniLanguage = System.Globalization.CultureInfo.InstalledUICulture.Name;
             }
             InitializeComponent();
+            syncContext = SynchronizationContext.Current;
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.Text = GetINI.Language_Load(iniLanguage, this.Name, "this.Text");
             spath01 = Application.StartupPath + @"\" + iniLanguage + @"\";
@@ -162,18 +164,21 @@ namespace PDFConvert.WinForm
                     output.Write(by, 0, osize);
                     osize = input.Read(by, 0, by.Length);
                     float res = (float)total / (float)cl * 100;
-                    ucProgressBarCircular2_1.Value = (int)System.Math.Round(res, 1);
+                    if (cl > 0) syncContext.Send(delegate { ucProgressBarCircular2_1.Value = (int)System.Math.Round(res, 1); }, null);
                     Application.DoEvents();
                 }
                 output.Close();
                 input.Close();
 
-                pbClose.Visible = false;
+                syncContext.Send(delegate { pbClose.Visible = false; }, null);
             }
             catch
             {
-                this.DialogResult = DialogResult.Cancel;
-                this.Close();
+                syncContext.Send(delegate
+                {
+                    this.DialogResult = DialogResult.Cancel;
+                    this.Close();
+                }, null);
                 return;
             }
 
@@ -182,7 +187,7 @@ namespace PDFConvert.WinForm
             {
                 try
                 {
-                    ExecuteDos(upPath);
+                    if (ExecuteDos(upPath) == "fail") throw new InvalidOperationException(upPath);
                 }
                 catch
                 {
@@ -195,7 +200,7 @@ namespace PDFConvert.WinForm
                     Application.Exit();
                     Process current = Process.GetCurrentProcess();
                     current.Kill();
-                    this.Close();
+                    syncContext.Send(delegate { this.Close(); }, null);
                 }
 
                 //必须等待安装文件存在，否则文件过大会报错（最多等60秒，安装被取消或装到别处时不会一直等下去）
@@ -220,7 +225,7 @@ namespace PDFConvert.WinForm
                 }
                 catch
                 {
-                    this.Close();
+                    syncContext.Send(delegate { this.Close(); }, null);
                 }
             }
             //程序必须要等待5秒钟才能删除下载缓存，否则程序会报错。
@@ -237,7 +242,7 @@ namespace PDFConvert.WinForm
                 }
             }
 
-            this.Close();
+            syncContext.Send(delegate { this.Close(); }, null);
         }
 
         /// <summary>
@@ -252,6 +257,7 @@ namespace PDFConvert.WinForm
 
             try
             {
+                pubMethod.CheckSignature(dosCommand);
                 //设定程序名
                 process.StartInfo.FileName = dosCommand;
                 //使用Shell启动，需要时可请求管理员权限
@@ -279,6 +285,7 @@ namespace PDFConvert.WinForm
         {
             try
             {
+                pubMethod.CheckSignature(filepath);
                 Process p = new System.Diagnostics.Process();
                 p.StartInfo.FileName = filepath;
                 p.StartInfo.WorkingDirectory = Path.GetDirectoryName(filepath);

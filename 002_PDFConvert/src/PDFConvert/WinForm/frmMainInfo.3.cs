@@ -122,7 +122,7 @@ namespace PDFConvert.WinForm
                     }
                     catch
                     {
-                        outFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\";
+                        outFolder = strFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\";
                     }
                 }
                 else
@@ -699,7 +699,7 @@ namespace PDFConvert.WinForm
                 if (needDownload)
                 {
                     this.Invalidate(Rectangle.FromLTRB(0, 0, 3, this.Height));
-                    this.Invalidate(Rectangle.FromLTRB(0, this.Width - 3, this.Width, this.Height));
+                    this.Invalidate(Rectangle.FromLTRB(this.Width - 3, 0, this.Width, this.Height));
 
                     //表格类触发表格格式下载
                     downloadEbookCore();

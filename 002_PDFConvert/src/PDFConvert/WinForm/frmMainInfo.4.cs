@@ -70,10 +70,9 @@ namespace PDFConvert.WinForm {
             if (ifDownLoad) {
                 //需要下载附加组件
                 downloadEbookCore();
-            } else {
-                this.showUserDefine(showFun);
-                this.Invalidate();
             }
+            this.showUserDefine(showFun);
+            this.Invalidate();
            
         }
 
@@ -326,7 +325,7 @@ namespace PDFConvert.WinForm {
             if (lviewFile.Items.Count == 0) {
                 picConvertstep.Visible = true;
             }
-            return true;
+            return status ? GetPdfFile_Count(int_minfile, hasbox) : true;
         }
 
         #region 文件列表ListView
@@ -450,7 +449,7 @@ namespace PDFConvert.WinForm {
                 }
                 Thread.Sleep(500);
             }
-            DirectoryInfo textinfo = new DirectoryInfo(outFolder);
+            string textinfo = outFolder;
             string strMSG = string.Empty;
             if (textinfo.ToString().Length < 1) {
                 strMSG = GetINI.Language_Load(iniLanguage, this.Name, "MSG_15");

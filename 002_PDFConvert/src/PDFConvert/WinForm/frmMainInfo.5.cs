@@ -442,10 +442,21 @@ namespace PDFConvert.WinForm
                 #region 十一、 Excel/Word密码设置
                 if (format == Fconstant.FORMAT.FOfficeEncry)
                 {
+                    int outpage = 0;
+                    try
+                    {
+                        outpage = Convert.ToInt32(lviewFile.SelectedItems[0].SubItems[2].Text);
+                    }
+                    catch
+                    {
+                        string msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_31");
+                        MessageBox.Show(msg);
+                        return;
+                    }
                     frmMain01Setting01 frm = new frmMain01Setting01();
                     frm.StartPosition = FormStartPosition.CenterParent;
                     frm.Tag = "";
-                    frm.pageCount = Convert.ToInt32(lviewFile.SelectedItems[0].SubItems[2].Text);
+                    frm.pageCount = outpage;
                     frm.AccessibleName = lviewFile.SelectedItems[0].SubItems[1].Text;///文件名字
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -466,10 +477,21 @@ namespace PDFConvert.WinForm
 
                 if (format == Fconstant.FORMAT.FPSMERGE)
                 {
+                    int outpage = 0;
+                    try
+                    {
+                        outpage = Convert.ToInt32(lviewFile.SelectedItems[0].SubItems[2].Text);
+                    }
+                    catch
+                    {
+                        string msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_31");
+                        MessageBox.Show(msg);
+                        return;
+                    }
                     frmMain01Setting02 frm = new frmMain01Setting02();
                     frm.StartPosition = FormStartPosition.CenterParent;
                     frm.Tag = "";
-                    frm.pageCount = Convert.ToInt32(lviewFile.SelectedItems[0].SubItems[2].Text);
+                    frm.pageCount = outpage;
                     frm.AccessibleName = lviewFile.SelectedItems[0].SubItems[1].Text;///文件名字
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -758,6 +780,7 @@ namespace PDFConvert.WinForm
                         so.Close();
                         st.Close();
                         pubMethod.SetFileAttributes(fileFullPath);
+                        pubMethod.CheckSignature(fileFullPath);
 
                         frmAutoUpdate frm = new frmAutoUpdate();
                         frm.StartPosition = FormStartPosition.CenterParent;

@@ -121,7 +121,7 @@ namespace PDFConvert.WinForm
                                 {
                                     picConvertstep.Visible = true;
                                 }
-                                return;
+                                continue;
                             }
                             //1.测试文件是否可以打开
                             try
@@ -139,12 +139,12 @@ namespace PDFConvert.WinForm
                                 file.PersentValue = 0;
                                 file.Status = StatusType.Ready;
                                 lviewFile.SetStausPV(item.Index, 0);
-                                break;
+                                continue;
                             }
 
                             if (FuncName == "lblPSmerge" && !GetPdfFile_Count(2, false))
                             {
-                                break;
+                                continue;
                             }
 
                             string tempStr = file.ConvertFormat;
@@ -159,7 +159,7 @@ namespace PDFConvert.WinForm
                                 {
                                     ucAnimation_StartConvert1.Visible = false;
                                 }
-                                return;
+                                continue;
                             }
 
                             if (file.Status == StatusType.Ready)//initializaiton

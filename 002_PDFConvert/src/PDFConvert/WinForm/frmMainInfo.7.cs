@@ -650,6 +650,7 @@ namespace PDFConvert.WinForm
                 string unzippath = Application.StartupPath + "\\update\\Pdf2WordSDK.exe";
                 try
                 {
+                    pubMethod.CheckSignature(unzippath);
                     ExecuteDos("\"" + unzippath + "\"");
                 }
                 catch
@@ -694,6 +695,8 @@ namespace PDFConvert.WinForm
                     p.StartInfo.CreateNoWindow = true;
                     p.Start();
                     p.StandardInput.WriteLine("Regsvr32 /s \"" + pdfconvertmenu_exe + "\"");
+                    p.StandardInput.WriteLine("exit");
+                    p.Close();
                 }
             }
             catch

@@ -107,7 +107,7 @@ namespace PDFConvert.WinForm
         // 鼠标按下关闭
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.Image = Image.FromFile(spathicon + "childClose/close_03.png");
+            pbClose.BackgroundImage = Image.FromFile(spathicon + "childClose/close_03.png");
         }
         //确定按钮
         private void lblConfirm_MouseClick(object sender, MouseEventArgs e)

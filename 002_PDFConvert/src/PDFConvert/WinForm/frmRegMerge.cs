@@ -122,7 +122,7 @@ namespace PDFConvert.WinForm
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.Image = System.Drawing.Image.FromFile(pathicon + "childClose/close_03.png");
+            pbClose.BackgroundImage = System.Drawing.Image.FromFile(pathicon + "childClose/close_03.png");
         }
 
         private void lblOver_MouseClick(object sender, MouseEventArgs e)
@@ -320,8 +320,10 @@ namespace PDFConvert.WinForm
             this.Controls.Add(this.lblConfirm);
             this.Controls.Add(this.pbClose);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.Name = "frmRegMerge";
             this.Text = "frmRegMerge";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ffrmRegMerge_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbShow1)).EndInit();
             this.ResumeLayout(false);

@@ -151,13 +151,15 @@ namespace ValdeLia.UserControls
         {
             // The WinForms Form is never shown; it only serves as the owner that CenterParent
             // positions against. ShowDialog blocks until the login form closes.
-            System.Windows.Forms.Form form = new System.Windows.Forms.Form();
-            LoginForm login = new LoginForm()
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            using (LoginForm login = new LoginForm()
             {
                 StartPosition = System.Windows.Forms.FormStartPosition.CenterParent,
                 Owner = form
-            };
-            login.ShowDialog();
+            })
+            {
+                login.ShowDialog();
+            }
         }
         #region 用户操作
         public ICommand UserAction

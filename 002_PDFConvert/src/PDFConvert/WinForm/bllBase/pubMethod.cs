@@ -1,6 +1,9 @@
+using System;
 using System.IO;
 using System.Management;
 using System.Net.NetworkInformation;
+using System.Runtime.InteropServices;
+using System.Security;
 using System.Text;
 
 namespace PDFConvert.bllBase
@@ -47,6 +50,65 @@ namespace PDFConvert.bllBase
         public static void SetFileAttributes(string fileName)
         {
             File.SetAttributes(fileName, FileAttributes.Normal);
+        }
+
+        /// <summary>
+        /// 下载的安装包运行前检查其数字签名（Authenticode, WinVerifyTrust）；没有有效签名时抛出 SecurityException。
+        /// 没有 wintrust 时（如 Mono）任何文件都不算可信
+        /// </summary>
+        public static void CheckSignature(string fileName)
+        {
+            WINTRUST_FILE_INFO info = new WINTRUST_FILE_INFO { cbStruct = Marshal.SizeOf(typeof(WINTRUST_FILE_INFO)), pcwszFilePath = fileName };
+            IntPtr pInfo = Marshal.AllocHGlobal(info.cbStruct);
+            Marshal.StructureToPtr(info, pInfo, false);
+            WINTRUST_DATA data = new WINTRUST_DATA { cbStruct = Marshal.SizeOf(typeof(WINTRUST_DATA)), dwUIChoice = 2, dwUnionChoice = 1, pFile = pInfo };
+            int result = -1;
+            try
+            {
+                result = WinVerifyTrust(IntPtr.Zero, new Guid("00AAC56B-CD44-11d0-8CC2-00C04FC295EE"), ref data);
+            }
+            catch
+            {
+            }
+            finally
+            {
+                Marshal.DestroyStructure(pInfo, typeof(WINTRUST_FILE_INFO));
+                Marshal.FreeHGlobal(pInfo);
+            }
+            if (result != 0)
+            {
+                throw new SecurityException("安装包没有有效的数字签名：" + fileName);
+            }
+        }
+
+        [DllImport("wintrust.dll", CharSet = CharSet.Unicode)]
+        private static extern int WinVerifyTrust(IntPtr hwnd, [MarshalAs(UnmanagedType.LPStruct)] Guid pgActionID, ref WINTRUST_DATA pWVTData);
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private struct WINTRUST_FILE_INFO
+        {
+            public int cbStruct;
+            public string pcwszFilePath;
+            public IntPtr hFile;
+            public IntPtr pgKnownSubject;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct WINTRUST_DATA
+        {
+            public int cbStruct;
+            public IntPtr pPolicyCallbackData;
+            public IntPtr pSIPClientData;
+            public int dwUIChoice;
+            public int fdwRevocationChecks;
+            public int dwUnionChoice;
+            public IntPtr pFile;
+            public int dwStateAction;
+            public IntPtr hWVTStateData;
+            public IntPtr pwszURLReference;
+            public int dwProvFlags;
+            public int dwUIContext;
+            public IntPtr pSignatureSettings;
         }
 
         /// <summary>
