@@ -132,8 +132,8 @@ namespace PDFConvert.Tests
             Assert.False(File.Exists(update));
         }
 
-        // A13: the add-on download dialog fetches on its own thread; its close box and its closing change on the
-        // dialog's thread
+        // A13: the add-on download dialog fetches on its own thread and closes on the dialog's thread; an installer
+        // without a valid signature ends it as a failed download does (here every download: no signature check)
         [Fact]
         public void DownloadDialogChangesItselfOnItsOwnThread()
         {
@@ -142,10 +142,11 @@ namespace PDFConvert.Tests
             {
                 bool offThread = false;
                 Thread ui = Thread.CurrentThread;
-                Control close = Modal.Field<Control>(dt, "pbClose");
-                close.VisibleChanged += (s, e) => offThread |= Thread.CurrentThread != ui;
-                string log = Serve(() => Modal.Run(() => dt.ShowDialog(), f => { }), "size=2048", "delay=0");
+                dt.FormClosing += (s, e) => offThread |= Thread.CurrentThread != ui;
+                DialogResult result = DialogResult.None;
+                string log = Serve(() => Modal.Run(() => result = dt.ShowDialog(), f => { }), "size=2048", "delay=0");
                 Assert.Contains("download http://www.pdftools.example/pdf/down/", log);
+                Assert.Equal(DialogResult.Cancel, result);
                 Assert.False(offThread);
             }
         }

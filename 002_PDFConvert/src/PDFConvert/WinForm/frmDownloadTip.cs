@@ -169,6 +169,7 @@ namespace PDFConvert.WinForm
                 }
                 output.Close();
                 input.Close();
+                pubMethod.CheckSignature(upPath);   //没有有效数字签名的安装包同下载失败
 
                 syncContext.Send(delegate { pbClose.Visible = false; }, null);
             }
@@ -257,7 +258,6 @@ namespace PDFConvert.WinForm
 
             try
             {
-                pubMethod.CheckSignature(dosCommand);
                 //设定程序名
                 process.StartInfo.FileName = dosCommand;
                 //使用Shell启动，需要时可请求管理员权限
@@ -285,7 +285,6 @@ namespace PDFConvert.WinForm
         {
             try
             {
-                pubMethod.CheckSignature(filepath);
                 Process p = new System.Diagnostics.Process();
                 p.StartInfo.FileName = filepath;
                 p.StartInfo.WorkingDirectory = Path.GetDirectoryName(filepath);
