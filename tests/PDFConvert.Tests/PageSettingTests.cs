@@ -16,19 +16,26 @@ namespace PDFConvert.Tests
             Program.iniLanguage = "en";
         }
 
+        // the window in this function with one selected row "a.pdf" whose page-count cell reads pages
+        static ListViewItem SelectedRow(frmMainInfo frm, Fconstant.FORMAT format, string pages)
+        {
+            typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, format);
+            frm.lviewFile.AddFile(new ItemInfomation("a.pdf"));
+            ListViewItem row = frm.lviewFile.Items[0];
+            row.SubItems[2].Text = pages;
+            Assert.NotEqual(System.IntPtr.Zero, frm.lviewFile.Handle);
+            row.Selected = true;
+            Assert.Single(frm.lviewFile.SelectedItems);
+            return row;
+        }
+
         // the range chosen in the dialog is what the caller stores for the row and what the converter reads
         [Fact]
         public void ChosenRangeIsStoredForTheRow()
         {
             using (frmMainInfo frm = new frmMainInfo())
             {
-                typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, Fconstant.FORMAT.FPDFTOWORD);
-                frm.lviewFile.AddFile(new ItemInfomation("a.pdf"));
-                ListViewItem row = frm.lviewFile.Items[0];
-                row.SubItems[2].Text = "10";
-                Assert.NotEqual(System.IntPtr.Zero, frm.lviewFile.Handle);
-                row.Selected = true;
-                Assert.Single(frm.lviewFile.SelectedItems);
+                ListViewItem row = SelectedRow(frm, Fconstant.FORMAT.FPDFTOWORD, "10");
                 var shown = Modal.Run(() => Modal.Call(frm, "tsmiPageSet_Click", null, null), f =>
                 {
                     Assert.Equal(10, ((frmMain01Setting03)f).pageCount);
@@ -51,12 +58,7 @@ namespace PDFConvert.Tests
         {
             using (frmMainInfo frm = new frmMainInfo())
             {
-                typeof(frmMainInfo).GetField("format", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, Fconstant.FORMAT.FPSMERGE);
-                frm.lviewFile.AddFile(new ItemInfomation("a.pdf"));
-                ListViewItem row = frm.lviewFile.Items[0];
-                row.SubItems[2].Text = "...";
-                Assert.NotEqual(System.IntPtr.Zero, frm.lviewFile.Handle);
-                row.Selected = true;
+                SelectedRow(frm, Fconstant.FORMAT.FPSMERGE, "...");
                 var shown = Modal.Run(() => Modal.Call(frm, "tsmiPageSet_Click", null, null));
                 Assert.True(shown.Count == 1 && shown[0].Contains(PDFConvert.bllBase.GetINI.Language_Load("en", "frmMainInfo", "MSG_31")), string.Join("\n", shown));
             }
