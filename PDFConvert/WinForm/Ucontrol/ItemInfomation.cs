@@ -55,7 +55,3 @@ namespace PDFConvert.WinForm.Ucontrol
         public string message;
     }
 }
-
-// Named by using directives (frmMainInfo.8.cs, frmDownloadTip.cs); nothing in them is used.
-namespace PDFConvert.WinForm.Ucontrol.Core.Api { }
-namespace PDFConvert.WinForm.Ucontrol.CenterTab { }

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using PDFConvert.WinForm.Ucontrol;
 using PDFConvert.bllSkinForm;
-using PDFConvert.WinForm.Ucontrol.CenterTab;
 using PDFConvert.bllConvert;
 using System.IO;
 using System.Drawing;

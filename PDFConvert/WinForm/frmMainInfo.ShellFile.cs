@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using PDFConvert.bllBase;
 using PDFConvert.WinForm.Ucontrol;
 using PDFConvert.bllConvert;
-using PDFConvert.WinForm.Ucontrol.Core.Api;
 using Aspose.Pdf;
 using Aspose.Slides;
 using Aspose.Cells;
