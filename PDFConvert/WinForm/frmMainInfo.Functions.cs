@@ -106,7 +106,6 @@ namespace PDFConvert.WinForm {
         /// </summary>
         private void showUserDefine(int itemSelect) {
             try {
-                int mHei = lviewFile.Height;
                 bool mChange = false;//此次点击是否改变按钮部分高度
                 if (pnlCParameter.Visible == true) {
                     mChange = true;
@@ -163,18 +162,18 @@ namespace PDFConvert.WinForm {
                 frmTmp.ifUnzip = true;
                 frmTmp.ifRun = false;
                 frmTmp.hasFile = sEbookCore;
-                DialogResult drTmp = frmTmp.ShowDialog();
+                frmTmp.ShowDialog();
                 return;
             }
             return;
         }
-        public void UpdateProcess(TempClass info) {
+        public void UpdateProcess(ProgressInfo info) {
             if (info.index >= 0) {
                 syncContext.Post(new SendOrPostCallback(SetProcess), info);
             }
         }
         private void SetProcess(Object obj) {
-            TempClass info = (TempClass)obj;
+            ProgressInfo info = (ProgressInfo)obj;
             if (info.index >= 0) {
                 this.lviewFile.SetStausPV(info.index, info.cur);
             }
@@ -217,7 +216,6 @@ namespace PDFConvert.WinForm {
                     this.uctblPage.Text = "";
                     diclst.Remove(iteminfo.FileFullPath);
                     if (dicThreadManagement.Count > 0 && dicThreadManagement.ContainsKey(iteminfo.FileFullPath)) {
-                        int i = dicThreadManagement[iteminfo.FileFullPath];
                         dicThreadManagement.Remove(iteminfo.FileFullPath);
                         if (diclst.ContainsKey(iteminfo.FileFullPath))
                             diclst.Remove(iteminfo.FileFullPath);
@@ -258,27 +256,27 @@ namespace PDFConvert.WinForm {
         }
         private void lviewFile_OnOpenDirectoryButtonClicked(Int32 index) {
             ItemInfomation iteminfo = (ItemInfomation)this.lviewFile.Items[index].Tag;
-            String str = iteminfo.FileFullPath;
+            String path = iteminfo.FileFullPath;
             if (iteminfo.Status == StatusType.Done && !iteminfo.HasError) {
-                str = iteminfo.FileFullConvertPath;
+                path = iteminfo.FileFullConvertPath;
             }
             try {
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("Explorer.exe");
-                psi.Arguments = "/e,/select,\"" + str + "\"";
+                psi.Arguments = "/e,/select,\"" + path + "\"";
                 System.Diagnostics.Process.Start(psi);
             } catch {
             }
         }
         private void lviewFile_OnOpenFileButtonClicked(Int32 index) {
             ItemInfomation iteminfo = (ItemInfomation)this.lviewFile.Items[index].Tag;
-            String str = iteminfo.FileFullPath;
+            String path = iteminfo.FileFullPath;
             if (iteminfo.Status == StatusType.Done && !iteminfo.HasError) {
-                str = iteminfo.FileFullConvertPath;
+                path = iteminfo.FileFullConvertPath;
             }
 
-            if (File.Exists(str)) {
+            if (File.Exists(path)) {
                 try {
-                    System.Diagnostics.Process.Start(str);
+                    System.Diagnostics.Process.Start(path);
                 } catch {
                     MessageBox.Show(GetINI.Language_Load(iniLanguage, this.Name, "MSG_29"));
                 }
@@ -290,31 +288,31 @@ namespace PDFConvert.WinForm {
         /// <summary>
         /// GetPdf Validate 用于进行文件格式合法验证
         /// </summary>
-        /// <param name="int_minfile"> 最低文件数</param>
+        /// <param name="minFileCount"> 最低文件数</param>
         /// <returns></returns>
         /// 
-        public bool GetPdfFile_Count(int int_minfile, bool hasbox) {
+        public bool GetPdfFile_Count(int minFileCount, bool showMessage) {
             int mCnt = lviewFile.Items.Count;
-            if (mCnt < int_minfile) {
+            if (mCnt < minFileCount) {
                 ucAnimation_StartConvert1.Visible = false;
-                if (hasbox)
+                if (showMessage)
                 {
                     MessageBox.Show(GetINI.Language_Load(iniLanguage, this.Name, "MSG_17"));
                 }
                 return false;
             }
-            bool status = false;
+            bool hasNonPdf = false;
             for (int i = mCnt - 1; i >= 0; i--) {
                 ItemInfomation itemInfo = (ItemInfomation)lviewFile.Items[i].Tag;
                 if (System.IO.Path.GetExtension(itemInfo.FileFullPath).ToLower() != ".pdf") {
-                    status = true;
+                    hasNonPdf = true;
                     break;
                 }
             }
-            if (status) {
-                string m_title = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
-                string m_content = GetINI.strReplace(GetINI.Language_Load(iniLanguage, this.Name, "MSG_10"), "$S", new string[] { GetTaskName() });
-                MessageBox.Show(m_content, m_title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (hasNonPdf) {
+                string title = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
+                string content = GetINI.strReplace(GetINI.Language_Load(iniLanguage, this.Name, "MSG_10"), "$S", new string[] { GetTaskName() });
+                MessageBox.Show(content, title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 for (int i = mCnt - 1; i >= 0; i--) {
                     ItemInfomation itemInfo = (ItemInfomation)lviewFile.Items[i].Tag;
                     if (itemInfo.Status == StatusType.Done || System.IO.Path.GetExtension(itemInfo.FileFullPath).ToLower() != ".pdf") {
@@ -325,7 +323,7 @@ namespace PDFConvert.WinForm {
             if (lviewFile.Items.Count == 0) {
                 picConvertstep.Visible = true;
             }
-            return status ? GetPdfFile_Count(int_minfile, hasbox) : true;
+            return hasNonPdf ? GetPdfFile_Count(minFileCount, showMessage) : true;
         }
 
         #region 文件列表ListView
@@ -449,9 +447,8 @@ namespace PDFConvert.WinForm {
                 }
                 Thread.Sleep(500);
             }
-            string textinfo = outFolder;
             string strMSG = string.Empty;
-            if (textinfo.ToString().Length < 1) {
+            if (outFolder.Length < 1) {
                 strMSG = GetINI.Language_Load(iniLanguage, this.Name, "MSG_15");
 
                 MessageBox.Show(strMSG);
@@ -471,19 +468,19 @@ namespace PDFConvert.WinForm {
                     foreach (ListViewItem item in lviewFile.Items) {
                         ItemInfomation itemInfo = (ItemInfomation)item.Tag;
                         if (itemInfo.Status == StatusType.Pause) {
-                            ((ItemInfomation)lviewFile.Items[item.Index].Tag).Status = StatusType.Start;
+                            itemInfo.Status = StatusType.Start;
                         }
                     }
 
-                    bool flag = false;
+                    bool hasUnfinished = false;
                     foreach (ListViewItem item in lviewFile.Items) {
                         ItemInfomation itemInfo = (ItemInfomation)item.Tag;
                         if (itemInfo.Status != StatusType.Done) {
-                            flag = true;                          
+                            hasUnfinished = true;                          
                             break;
                         }
                     }
-                    if (!flag) {
+                    if (!hasUnfinished) {
                         if (lviewFile.Items.Count > 0 && (!lviewFile.IsAllFinished || fileQueue.Count > 0)) {
                             ucAnimation_StartConvert1.Visible = true;
                         }

@@ -144,10 +144,10 @@ namespace PDFConvert.WinForm
                             }
                             continue;
                         }
-                        ItemInfomation output = new ItemInfomation(fileName);
-                        output.pageRangeSave = string.Empty;
+                        ItemInfomation info = new ItemInfomation(fileName);
+                        info.pageRangeSave = string.Empty;
                         lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
-                        lviewFile.AddFile(output);
+                        lviewFile.AddFile(info);
                         diclst.Add(fileName, false);
                         backGroundShowHide();
                         if (lviewFile.IsAllFinished)
@@ -338,7 +338,6 @@ namespace PDFConvert.WinForm
                 pltext.Visible = false;
                 return;
             }
-            string outName = lviewFile.SelectedItems[0].SubItems[1].Text;
             int outItemPageCount = Convert.ToInt32(lviewFile.SelectedItems[0].SubItems[2].Text);
             //试用版限制一次5页的转换
             if (!Program.appIsReg && outItemPageCount >= 5)
@@ -380,7 +379,7 @@ namespace PDFConvert.WinForm
             {
                 toolTip1.SetToolTip(uctblPage, uctblPage.Text);
                 toolTip1.SetToolTip(pltext, uctblPage.Text);
-                string temp = PDFConvert.bllConvert.Fpagenum.strMergeNum(uctblPage.Text.Replace("\r\n", string.Empty), true); //替换回车换行
+                string temp = Fpagenum.strMergeNum(uctblPage.Text.Replace("\r\n", string.Empty), true); //替换回车换行
                 lviewFile.SelectedItems[0].SubItems[3].Text = pubMethod.GetFirstString(temp, 10);
             }
             else
@@ -410,8 +409,8 @@ namespace PDFConvert.WinForm
         {
             int lastIndex = fileNameAll.LastIndexOf(".");
             string fileName = fileNameAll.Substring(0, lastIndex);//文件名
-            string fileNamePro = fileNameAll.Substring(lastIndex + 1, fileNameAll.Length - lastIndex - 1);//文件类型
-            return isFrontName == true ? fileName : fileNamePro;
+            string extension = fileNameAll.Substring(lastIndex + 1, fileNameAll.Length - lastIndex - 1);//文件类型
+            return isFrontName ? fileName : extension;
         }
         #endregion
         #region 单文件转换操作
@@ -554,7 +553,7 @@ namespace PDFConvert.WinForm
                 frm.StartPosition = FormStartPosition.CenterParent;
                 frm.Tag = "";
                 frm.AccessibleName = lviewFile.SelectedItems[0].SubItems[1].Text;
-                DialogResult dr = frm.ShowDialog();
+                frm.ShowDialog();
             }
             //水印设置界面
         }
@@ -575,8 +574,7 @@ namespace PDFConvert.WinForm
         private void tsmiPicFormat_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem tsmi = (ToolStripMenuItem)sender;
-            string crsName = tsmi.Name;
-            switch (crsName)
+            switch (tsmi.Name)
             {
                 case "tsmiPicJPG": //jpg
                     Fconstant.pictureFormat = Fconstant.picFormat.JPG;
@@ -617,8 +615,7 @@ namespace PDFConvert.WinForm
             ToolStripMenuItem tsmi = (ToolStripMenuItem)sender;
             if ((lviewFile.Items[index].Tag as ItemInfomation).Status == StatusType.Ready)
             {
-                string crsName = tsmi.Name;
-                switch (crsName)
+                switch (tsmi.Name)
                 {
                     case ("tsmiConvertWord"):
                         lviewFile_OnStatusButtonClicked(index, StatusType.Ready, "File2WORD");
@@ -706,12 +703,12 @@ namespace PDFConvert.WinForm
             #region txt文件更新模式方法
 
             string httpSetupURI = string.Empty;
-            WebClient iShareFile = new WebClient();
+            WebClient webClient = new WebClient();
             byte[] bytes = null;
             try
             {
 
-                bytes = iShareFile.DownloadData(string.Format(@"http://updates.example/pdf/update/ver2/pdfconverter/{0}/{1}/{2}", Program.httpVersionCurrent, Program.httpMachineCode, Program.setupName));
+                bytes = webClient.DownloadData(string.Format(@"http://updates.example/pdf/update/ver2/pdfconverter/{0}/{1}/{2}", Program.httpVersionCurrent, Program.httpMachineCode, Program.setupName));
 
             }
             catch
@@ -762,7 +759,7 @@ namespace PDFConvert.WinForm
                         long totalDownloadedByte = 0;
 
                         byte[] by = new byte[1024];
-                        int osize = st.Read(by, 0, (int)by.Length);
+                        int osize = st.Read(by, 0, by.Length);
 
                         while (osize > 0)
                         {
@@ -772,9 +769,8 @@ namespace PDFConvert.WinForm
 
                             so.Write(by, 0, osize);
 
-                            osize = st.Read(by, 0, (int)by.Length);
+                            osize = st.Read(by, 0, by.Length);
 
-                            float ik = (float)totalDownloadedByte / (float)totalBytes * 100f;
                             Application.DoEvents();
                         }
                         so.Close();

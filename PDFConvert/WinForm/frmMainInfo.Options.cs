@@ -60,10 +60,9 @@ namespace PDFConvert.WinForm
                     break;
                 case "tsmitemUpdate":
                     {
-                        var result = DialogResult;
                         frmCheckUpdate fcp = new frmCheckUpdate();
                         fcp.StartPosition = FormStartPosition.CenterParent;
-                        result = fcp.ShowDialog();
+                        fcp.ShowDialog();
                         break;
                     }
                 case "tsmitemAbout":
@@ -74,11 +73,10 @@ namespace PDFConvert.WinForm
                     break;
                 case "tsmitemFeedback":
                     {
-                        var result = DialogResult;
                         frmEmail fcp = new frmEmail();
                         fcp.StartPosition = FormStartPosition.CenterParent;
                         fcp.Tag = "";
-                        result = fcp.ShowDialog();
+                        fcp.ShowDialog();
                         break;
                     }
             }
@@ -389,24 +387,24 @@ namespace PDFConvert.WinForm
         //关闭软件
         private void WinformClose()
         {
-            ini_config GetININame = new ini_config("config.ini");
-            GetININame.write_ini("TargetDir", outFolder, "App");
+            ini_config config = new ini_config("config.ini");
+            config.write_ini("TargetDir", outFolder, "App");
             //Word输出格式
-            string agrs = wordMode == "2" ? "2" : "1";
-            GetININame.write_ini("WordMode", agrs, "App");
+            string wordModeValue = wordMode == "2" ? "2" : "1";
+            config.write_ini("WordMode", wordModeValue, "App");
 
             //Word格式
             string wordFormatS = wordFormat == "2" ? "2" : "1";
-            GetININame.write_ini("wordFormat", wordFormatS, "App");
+            config.write_ini("wordFormat", wordFormatS, "App");
             if (outFolderSelect == "rbtnDirectoryO")
             {
-                GetININame.write_ini("OutputDirType", "1", "App");
+                config.write_ini("OutputDirType", "1", "App");
             }
             else
             {
-                GetININame.write_ini("OutputDirType", "0", "App");
+                config.write_ini("OutputDirType", "0", "App");
             }
-            GetININame.write_ini("isMerger", rbtnMergeY.Checked == true ? "1" : "0", "App");
+            config.write_ini("isMerger", rbtnMergeY.Checked == true ? "1" : "0", "App");
             isClose = true;
             Application.Exit();
             Process.GetCurrentProcess().Kill();
@@ -586,8 +584,7 @@ namespace PDFConvert.WinForm
             RegistryKey root = Registry.LocalMachine.OpenSubKey(regPath);
             if (root != null)
             {
-                bool bl = (Array.IndexOf(root.GetSubKeyNames(), regName) >= 0);
-                return bl;
+                return Array.IndexOf(root.GetSubKeyNames(), regName) >= 0;
             }
             return false;
         }
@@ -616,7 +613,7 @@ namespace PDFConvert.WinForm
         private void DownloadBCL()
         {
             int version = 5;
-            string regedit = "winxp.reg";
+            string regFile = "winxp.reg";
             string url = "http://www.updates.example/pdf/update/ver2/pdfconverter/pdf2word/bcltechnologies5x86.exe";
             if (osVersion == "WinXP")
             {
@@ -625,7 +622,7 @@ namespace PDFConvert.WinForm
             }
             else
             {
-                regedit = osVersion.ToLower() + "_" + Is64Bit() + ".reg";
+                regFile = osVersion.ToLower() + "_" + Is64Bit() + ".reg";
             }
             string newPath = @"C:\Program Files\BCL Technologies\easyConverter SDK " + version + "\\Rtf\\beconv.dll";
             if (!File.Exists(newPath))
@@ -647,11 +644,11 @@ namespace PDFConvert.WinForm
                 dt.ifdel = false;
                 dt.hasFile = newPath;
                 dr = dt.ShowDialog();
-                string unzippath = Application.StartupPath + "\\update\\Pdf2WordSDK.exe";
+                string installerPath = Application.StartupPath + "\\update\\Pdf2WordSDK.exe";
                 try
                 {
-                    pubMethod.CheckSignature(unzippath);
-                    ExecuteDos("\"" + unzippath + "\"");
+                    pubMethod.CheckSignature(installerPath);
+                    ExecuteDos("\"" + installerPath + "\"");
                 }
                 catch
                 {
@@ -660,7 +657,7 @@ namespace PDFConvert.WinForm
                 //导入注册表
                 try
                 {
-                    string reg_path = Application.StartupPath + "\\registry\\" + regedit;
+                    string reg_path = Application.StartupPath + "\\registry\\" + regFile;
                     reg_path = "\"" + reg_path + "\"";
                     Process.Start("regedit", string.Format(" /s {0}", reg_path));
                 }
@@ -670,7 +667,7 @@ namespace PDFConvert.WinForm
                 Thread.Sleep(5 * 1000);
                 try
                 {
-                    File.Delete(unzippath);
+                    File.Delete(installerPath);
                 }
                 catch
                 {
@@ -682,7 +679,7 @@ namespace PDFConvert.WinForm
         {
             try
             {
-                string pdfconvertmenu_exe = Application.StartupPath + "\\pdfconvertmenu" + Is64Bit() + ".dll";
+                string menuDllPath = Application.StartupPath + "\\pdfconvertmenu" + Is64Bit() + ".dll";
                 if (Program.apprunFirst)
                 {
                     Process p;
@@ -694,7 +691,7 @@ namespace PDFConvert.WinForm
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.CreateNoWindow = true;
                     p.Start();
-                    p.StandardInput.WriteLine("Regsvr32 /s \"" + pdfconvertmenu_exe + "\"");
+                    p.StandardInput.WriteLine("Regsvr32 /s \"" + menuDllPath + "\"");
                     p.StandardInput.WriteLine("exit");
                     p.Close();
                 }
@@ -755,10 +752,9 @@ namespace PDFConvert.WinForm
         {
             switch (m.Msg)
             {
-                case WM_COPYDATA2:
+                case WM_COPYDATA:
                     {
-                        Type strType = typeof(COPYDATASTRUCT);
-                        COPYDATASTRUCT cds = (COPYDATASTRUCT)m.GetLParam(strType);
+                        COPYDATASTRUCT cds = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                         win_AddRightMenu_AddFile(cds.lpData);
                         iniName.write_ini("win_RigthMenuParams", "AlreadyRun", "App");
                         break;

@@ -20,7 +20,7 @@ namespace PDFConvert.WinForm
         private System.ComponentModel.IContainer components = null;
         private Fconstant.FORMAT format = Fconstant.FORMAT.FILE_PDF;
         //行菜单"转换为"给各行的格式 (ItemInfomation.ConvertFormat)
-        private static readonly Dictionary<string, Fconstant.FORMAT> format2 = new Dictionary<string, Fconstant.FORMAT> {
+        private static readonly Dictionary<string, Fconstant.FORMAT> rowConvertFormats = new Dictionary<string, Fconstant.FORMAT> {
             { "File2WORD", Fconstant.FORMAT.FPDFTOWORD }, { "File2EXCEL", Fconstant.FORMAT.FPDFTOEXCEL }, { "File2IMG", Fconstant.FORMAT.FPDFTOIMAGE },
             { "File2HTML", Fconstant.FORMAT.FPDFTOHTML }, { "File2PPT", Fconstant.FORMAT.FPDFTOPPT }, { "File2TXT", Fconstant.FORMAT.FPDFTOTXT } };
         SynchronizationContext syncContext = null;
@@ -86,7 +86,6 @@ namespace PDFConvert.WinForm
         Size winSize = new Size(600, 600);
         string osVersion = "WinXP";                            // 系统版本
         uint WM_DROPFILES = 0x233;
-        uint WM_COPYDATA = 0x4A;
         uint MSGFLT_ADD = 1;
         string strmenuName = "";                  // 当前执行项
         string strmenuName_Fun = "";              // 上一个功能项

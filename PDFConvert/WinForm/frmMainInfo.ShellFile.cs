@@ -21,8 +21,7 @@ namespace PDFConvert.WinForm
         {
             try
             {
-                bool bHaveExist = diclst.ContainsKey(inFileName);
-                if (bHaveExist)
+                if (diclst.ContainsKey(inFileName))
                 {
                     string Thiscaption = "";
                     string msg = "";
@@ -39,9 +38,9 @@ namespace PDFConvert.WinForm
                 }
 
                 string filename = returnFileName(inFileName, true);
-                string filepath = returnFileName(inFileName, false);
+                string extension = returnFileName(inFileName, false);
 
-                if (filepath.ToLower().Equals("pdf"))
+                if (extension.ToLower().Equals("pdf"))
                 {
                     if (FuncName.Equals("lblPword") && str_pnlmenu.Equals("pnlPdf")) { }
                     else
@@ -50,7 +49,7 @@ namespace PDFConvert.WinForm
                         {
                             string caption = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                             string msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_27");
-                            System.Windows.Forms.MessageBox.Show(msg + "\r\n\r\n" + filename + "." + filepath,
+                            System.Windows.Forms.MessageBox.Show(msg + "\r\n\r\n" + filename + "." + extension,
                                 caption,
                                 System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Warning);
@@ -60,7 +59,7 @@ namespace PDFConvert.WinForm
                     }
                 }
 
-                if (filepath.ToLower().Equals("doc") || filepath.ToLower().Equals("docx"))
+                if (extension.ToLower().Equals("doc") || extension.ToLower().Equals("docx"))
                 {
                     if (FuncName.Equals("lblOword") && str_pnlmenu.Equals("pnlOther")) { }
                     else
@@ -70,7 +69,7 @@ namespace PDFConvert.WinForm
 
                             string caption = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                             string msg = GetINI.Language_Load(iniLanguage, this.Name, "MSG_27");
-                            System.Windows.Forms.MessageBox.Show(msg + "\r\n\r\n" + filename + "." + filepath,
+                            System.Windows.Forms.MessageBox.Show(msg + "\r\n\r\n" + filename + "." + extension,
                                 caption,
                                 System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Warning);
@@ -85,7 +84,7 @@ namespace PDFConvert.WinForm
 
                 this.lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
 
-                int i = this.lviewFile.Items.Count;
+                int newIndex = this.lviewFile.Items.Count;
                 this.lviewFile.AddFile(infomation);
 
                 diclst.Add(inFileName, false);
@@ -101,24 +100,24 @@ namespace PDFConvert.WinForm
                 string Thiscaption2 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                 string msg2 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_26");
 
-                DialogResult diaRes = System.Windows.Forms.MessageBox.Show(msg2 + "\r\n\r\n" + filename + "." + filepath,
+                DialogResult diaRes = System.Windows.Forms.MessageBox.Show(msg2 + "\r\n\r\n" + filename + "." + extension,
                                 Program.mainTitle,
                                 System.Windows.Forms.MessageBoxButtons.YesNo,
                                 System.Windows.Forms.MessageBoxIcon.Question,
                                 MessageBoxDefaultButton.Button2);
 
-                if (filepath.ToLower().Equals("pdf"))
+                if (extension.ToLower().Equals("pdf"))
                 {
-                    if (diaRes.ToString() == "Yes")
+                    if (diaRes == DialogResult.Yes)
                     {
-                        lviewFile_OnStatusButtonClicked(i, StatusType.Ready, "");
+                        lviewFile_OnStatusButtonClicked(newIndex, StatusType.Ready, "");
                     }
                 }
-                else if (filepath.ToLower().Equals("doc") || filepath.ToLower().Equals("docx"))
+                else if (extension.ToLower().Equals("doc") || extension.ToLower().Equals("docx"))
                 {
-                    if (diaRes.ToString() == "Yes")
+                    if (diaRes == DialogResult.Yes)
                     {
-                        lviewFile_OnStatusButtonClicked(i, StatusType.Ready, "");
+                        lviewFile_OnStatusButtonClicked(newIndex, StatusType.Ready, "");
                     }
                 }
             }

@@ -232,16 +232,16 @@ namespace PDFConvert.WinForm
                 ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();//获取句柄  
                 foreach (ManagementObject managementObject in managementObjectCollection)
                 {
-                    PropertyDataCollection _PropertyDataCollection = managementObject.Properties;//获取属性列表 
+                    PropertyDataCollection properties = managementObject.Properties;//获取属性列表 
 
 
-                    if (_PropertyDataCollection["NumberOfCores"].Value != null)
+                    if (properties["NumberOfCores"].Value != null)
                     {
-                        int.TryParse(_PropertyDataCollection["NumberOfCores"].Value.ToString(), out cpuNumber);//转成十进制的CPU内核数量  
+                        int.TryParse(properties["NumberOfCores"].Value.ToString(), out cpuNumber);//转成十进制的CPU内核数量  
                     }
-                    if (_PropertyDataCollection["NumberOfLogicalProcessors"].Value != null)
+                    if (properties["NumberOfLogicalProcessors"].Value != null)
                     {
-                        int.TryParse(_PropertyDataCollection["NumberOfLogicalProcessors"].Value.ToString(), out cpuLogicalNumber);
+                        int.TryParse(properties["NumberOfLogicalProcessors"].Value.ToString(), out cpuLogicalNumber);
                     }
 
                     cpuNumber = cpuNumber >= cpuLogicalNumber ? cpuNumber : cpuLogicalNumber;
@@ -308,8 +308,7 @@ namespace PDFConvert.WinForm
                     }
                     catch
                     {
-                        string Application = @"iexplore.exe";
-                        System.Diagnostics.Process.Start(Application, "http://tj.converter-portal.example/redirect/ver1/pdfconverter/welcome/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
+                        System.Diagnostics.Process.Start("iexplore.exe", "http://tj.converter-portal.example/redirect/ver1/pdfconverter/welcome/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
                     }
                     iniName.write_ini("RunCount", "1", "App");
                 }
@@ -324,7 +323,6 @@ namespace PDFConvert.WinForm
 
             gp.DrawImage(imgTopLeft, 0, 0, imgTopLeft.Width, imgTopLeft.Height);
 
-            int x = this.Width - imgTopLeft.Width;
             int x1 = this.Width - imgTopLeft.Width + 30;
             gp.DrawImage(imgTopRight, imgTopLeft.Width, 0, x1, imgTopRight.Height);
 
@@ -517,8 +515,7 @@ namespace PDFConvert.WinForm
                 }
                 catch
                 {
-                    string Application = @"iexplore.exe";
-                    System.Diagnostics.Process.Start(Application, "http://www.converter-home.example/pdf/qq/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
+                    System.Diagnostics.Process.Start("iexplore.exe", "http://www.converter-home.example/pdf/qq/" + Program.httpVersionCurrent + "/" + Program.setupName + "/" + Program.httpMachineCode);
                 }
             }
             else if (httpType == "buy")
@@ -531,8 +528,7 @@ namespace PDFConvert.WinForm
                     }
                     catch
                     {
-                        string Application = @"iexplore.exe";
-                        System.Diagnostics.Process.Start(Application, "http://www.converter-home.example/pdf/buy/");
+                        System.Diagnostics.Process.Start("iexplore.exe", "http://www.converter-home.example/pdf/buy/");
                     }
                 }
             }
@@ -541,8 +537,7 @@ namespace PDFConvert.WinForm
                 try { System.Diagnostics.Process.Start("http://www.converter-home.example/pdf/jiaocheng/"); }
                 catch
                 {
-                    string Application = @"iexplore.exe";
-                    System.Diagnostics.Process.Start(Application, "http://www.converter-home.example/pdf/jiaocheng/");
+                    System.Diagnostics.Process.Start("iexplore.exe", "http://www.converter-home.example/pdf/jiaocheng/");
                 }
             }
             else if (httpType == "guanyu")
@@ -550,8 +545,7 @@ namespace PDFConvert.WinForm
                 try { System.Diagnostics.Process.Start("http://www.converter-home.example/pdf/about/"); }
                 catch
                 {
-                    string Application = @"iexplore.exe";
-                    System.Diagnostics.Process.Start(Application, "http://www.converter-home.example/pdf/about/");
+                    System.Diagnostics.Process.Start("iexplore.exe", "http://www.converter-home.example/pdf/about/");
                 }
             }
             else if (httpType == "xunjie")
@@ -563,8 +557,7 @@ namespace PDFConvert.WinForm
                 }
                 catch
                 {
-                    string Application = @"iexplore.exe";
-                    System.Diagnostics.Process.Start(Application, "http://www.converter-home.example/pdf/home/");
+                    System.Diagnostics.Process.Start("iexplore.exe", "http://www.converter-home.example/pdf/home/");
                 }
             }
         }
@@ -603,7 +596,7 @@ namespace PDFConvert.WinForm
                                 if (entry.Key != ((PDFConvert.WinForm.Ucontrol.ucPicNavigationBar)sender).Name)
                                 {
                                     //收缩页签对应的菜单，页签统一向下移动菜单的高度
-                                    if (int.Parse(entry.Value.Split(',')[0].Length.ToString()) > 0)
+                                    if (entry.Value.Split(',')[0].Length > 0)
                                     {
                                         Control[] pnlSons = ((PDFConvert.WinForm.Ucontrol.ucPicNavigationBar)sender).Parent.Controls.Find(entry.Value.Split(',')[0], false);
                                         Control[] pnlBars = ((PDFConvert.WinForm.Ucontrol.ucPicNavigationBar)sender).Parent.Controls.Find(entry.Key, false);//页签

@@ -37,8 +37,8 @@ namespace PDFConvert.WinForm
             }
             catch { }
 
-            Thread thread = new Thread(new ThreadStart(DownloadFile_Quiet));
-            thread.Start();
+            Thread updateThread = new Thread(new ThreadStart(DownloadFile_Quiet));
+            updateThread.Start();
         }
 
         private string setupNameGet()
@@ -85,8 +85,8 @@ namespace PDFConvert.WinForm
                              && file.Status != StatusType.Done)
                         {
                             String inPath = file.FileFullPath;
-                            String tempName = Path.GetFileNameWithoutExtension(inPath);
-                            String tempPath = Path.GetDirectoryName(inPath) + "\\" + tempName;
+                            String nameWithoutExt = Path.GetFileNameWithoutExtension(inPath);
+                            String pathWithoutExt = Path.GetDirectoryName(inPath) + "\\" + nameWithoutExt;
                             if (!File.Exists(inPath))
                             {
                                 string mssExist_hint = GetINI.Language_Load(iniLanguage, this.Name, "MSG_20");
@@ -126,7 +126,7 @@ namespace PDFConvert.WinForm
                             //1.测试文件是否可以打开
                             try
                             {
-                                FileStream fs = new FileStream(@inPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                FileStream fs = new FileStream(inPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                                 fs.Close();
                                 fs.Dispose();
                             }
@@ -147,9 +147,9 @@ namespace PDFConvert.WinForm
                                 continue;
                             }
 
-                            string tempStr = file.ConvertFormat;
-                            bool errorOccur = (string.IsNullOrEmpty(tempStr)) ? (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), format)) :
-                            (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), format2[tempStr]));
+                            string convertFormat = file.ConvertFormat;
+                            bool errorOccur = (string.IsNullOrEmpty(convertFormat)) ? (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), format)) :
+                            (!Fconstant.ChekFileExt(Path.GetExtension(file.FileFullPath).ToLower(), rowConvertFormats[convertFormat]));
                             if (errorOccur)
                             {
                                 file.PersentValue = 0;
@@ -168,24 +168,24 @@ namespace PDFConvert.WinForm
                             string sfilepath = string.Empty;
                             if (outFolderSelect == "rbtnDirectoryO")
                             {
-                                sfilepath = tempPath;
+                                sfilepath = pathWithoutExt;
                             }
                             else
                             {
-                                sfilepath = outFolder + "\\" + tempName;
+                                sfilepath = outFolder + "\\" + nameWithoutExt;
                             }
                             if (sfilepath.Contains("\\\\")) sfilepath = sfilepath.Replace("\\\\", "\\");
                             ucAnimation_StartConvert1.Visible = true;
 
                             Convert conInfo;
                             //2.6功能一不用选择格式
-                            if (string.IsNullOrEmpty(tempStr))
+                            if (string.IsNullOrEmpty(convertFormat))
                             {
                                 conInfo = new Convert(file.FileFullPath, sfilepath, format, this);//创建实例
                             }
                             else
                             {
-                                conInfo = new Convert(file.FileFullPath, sfilepath, format2[tempStr], this);//创建实例
+                                conInfo = new Convert(file.FileFullPath, sfilepath, rowConvertFormats[convertFormat], this);//创建实例
                             }
 
                             conInfo.ErrorMessageEvent += new ErrorMessageHandler(ins_ErrorMessageEvent);
@@ -448,7 +448,7 @@ namespace PDFConvert.WinForm
         /// <returns></returns>
         private bool VerifyList(int index = -1)
         {
-            bool isValid = false;
+            bool hasMismatch = false;
             if (index == -1)
             {
                 foreach (ListViewItem item in lviewFile.Items)
@@ -471,13 +471,13 @@ namespace PDFConvert.WinForm
                     string currFilePath = lviewFile.Items[index].SubItems[1].Text;
                     if (!Fconstant.IsMatched(Path.GetExtension(currFilePath).ToUpper(), format))
                     {
-                        if (!isValid)
+                        if (!hasMismatch)
                         {
                             string tit = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                             string mssg2 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_10");
                             mssg2 = GetINI.strReplace(mssg2, "$S", GetTaskName());
                             MessageBox.Show(mssg2, tit, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            isValid = true;
+                            hasMismatch = true;
                         }
 
                         diclst.Remove(((ItemInfomation)lviewFile.Items[index].Tag).FileFullPath);
@@ -495,7 +495,7 @@ namespace PDFConvert.WinForm
                 lblClearListTxt.Enabled = false;
             }
 
-            return isValid;
+            return hasMismatch;
         }
         #endregion
 
@@ -512,18 +512,18 @@ namespace PDFConvert.WinForm
         /// <returns></returns>
         private string GetTaskName()
         {
-            string str1 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_11");
-            string str2 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_12");
-            string str3 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_13");
-            string str4 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_14");
-            string str5 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_25");
+            string pdf = GetINI.Language_Load(iniLanguage, this.Name, "MSG_11");
+            string image = GetINI.Language_Load(iniLanguage, this.Name, "MSG_12");
+            string word = GetINI.Language_Load(iniLanguage, this.Name, "MSG_13");
+            string excel = GetINI.Language_Load(iniLanguage, this.Name, "MSG_14");
+            string ppt = GetINI.Language_Load(iniLanguage, this.Name, "MSG_25");
             //2012/10/10 19:20:03 笔记V2.5:任务三
-            string str6 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_32");
-            string str7 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_33");
-            string str8 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_34");
-            string str9 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_35");
+            string ebook = GetINI.Language_Load(iniLanguage, this.Name, "MSG_32");
+            string caj = GetINI.Language_Load(iniLanguage, this.Name, "MSG_33");
+            string txt = GetINI.Language_Load(iniLanguage, this.Name, "MSG_34");
+            string html = GetINI.Language_Load(iniLanguage, this.Name, "MSG_35");
 
-            return Fconstant.GetFunFileExt(format, str1, str2, str3, str4, str5, str6, str7, str8, str9);
+            return Fconstant.GetFunFileExt(format, pdf, image, word, excel, ppt, ebook, caj, txt, html);
         }
         #endregion
 
@@ -557,7 +557,7 @@ namespace PDFConvert.WinForm
                 }
 
                 bool isPrompt = true;
-                bool isbJPGPrompt = false;
+                bool isMismatchPrompted = false;
                 #region  DragDrop
                 if ((string[])e.Data.GetData(DataFormats.FileDrop) != null)
                 {
@@ -595,11 +595,11 @@ namespace PDFConvert.WinForm
                                 }
                                 else
                                 {
-                                    ItemInfomation FileIndex = new ItemInfomation(FN);
-                                    FileIndex.pageRangeSave = "";
+                                    ItemInfomation info = new ItemInfomation(FN);
+                                    info.pageRangeSave = "";
 
                                     lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
-                                    lviewFile.AddFile(FileIndex);
+                                    lviewFile.AddFile(info);
                                     diclst.Add(FN, false);
                                 }
                                 #endregion
@@ -608,13 +608,13 @@ namespace PDFConvert.WinForm
                             }
                             else
                             {
-                                if (!isbJPGPrompt)
+                                if (!isMismatchPrompted)
                                 {
                                     string tit = GetINI.Language_Load(iniLanguage, this.Name, "MSG_01");
                                     string mssg2 = GetINI.Language_Load(iniLanguage, this.Name, "MSG_10");
                                     mssg2 = GetINI.strReplace(mssg2, "$S", GetTaskName());
                                     MessageBox.Show(mssg2, tit, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                    isbJPGPrompt = true;
+                                    isMismatchPrompted = true;
                                 }
                             }
                         }
@@ -789,19 +789,19 @@ namespace PDFConvert.WinForm
         /// </summary>
         private void GetFolder(String filePath)
         {
-            DirectoryInfo dirInfo = new DirectoryInfo(@filePath);
+            DirectoryInfo dirInfo = new DirectoryInfo(filePath);
 
             bool isPrompt = true;
             #region DB
             FileInfo[] files = dirInfo.GetFiles();
             for (int i = 0; i < files.Length; i++)
             {
-                FileInfo fs = files[i];
-                string exName = fs.Extension.ToUpper();
+                FileInfo file = files[i];
+                string exName = file.Extension.ToUpper();
                 string FN = string.Empty;
                 if (Fconstant.IsMatched(exName, format))
                 {
-                    FN = fs.FullName;
+                    FN = file.FullName;
                     #region 文件列表检查处理
                     if (diclst.ContainsKey(FN))
                     {
@@ -825,11 +825,11 @@ namespace PDFConvert.WinForm
                     {
                         if (!FN.Contains("$"))
                         {
-                            ItemInfomation FileIndex = new ItemInfomation(FN);
-                            FileIndex.pageRangeSave = "";
+                            ItemInfomation info = new ItemInfomation(FN);
+                            info.pageRangeSave = "";
 
                             lviewFile.ConversionPageDefaultText = GetINI.Language_Load(iniLanguage, this.Name, "MSG_04");
-                            lviewFile.AddFile(FileIndex);
+                            lviewFile.AddFile(info);
                             diclst.Add(FN, false);
                             backGroundShowHide();
                             SetThreeButtonValidate(true);

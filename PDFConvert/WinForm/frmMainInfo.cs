@@ -231,7 +231,7 @@ namespace PDFConvert.WinForm
         /// 0x004A is the Win32 WM_COPYDATA message number, which carries a COPYDATASTRUCT so one
         /// process can hand a block of data to a window in another process.
         /// </summary>
-        private const int WM_COPYDATA2 = 0x004A;
+        private const int WM_COPYDATA = 0x004A;
 
         /// <summary>
         /// Adds a message to, or removes it from, the User Interface Privilege Isolation filter for

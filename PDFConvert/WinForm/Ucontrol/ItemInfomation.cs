@@ -39,7 +39,7 @@ namespace PDFConvert.WinForm.Ucontrol
     /// <summary>
     /// 转换进度: 行号与百分比
     /// </summary>
-    public class TempClass
+    public class ProgressInfo
     {
         public int index;
         public int cur;

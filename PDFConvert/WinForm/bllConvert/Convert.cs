@@ -136,7 +136,7 @@ namespace PDFConvert.bllConvert
                 foreach (ListViewItem row in rows)
                 {
                     ((ItemInfomation)row.Tag).FileFullConvertPath = OutputPath;
-                    this.form.UpdateProcess(new TempClass { index = row.Index, cur = 100 });
+                    this.form.UpdateProcess(new ProgressInfo { index = row.Index, cur = 100 });
                 }
                 Progress(100);
             }
@@ -186,7 +186,7 @@ namespace PDFConvert.bllConvert
             {
                 Thread.Sleep(300);
             }
-            form.UpdateProcess(new TempClass { index = item.Index, cur = percent });
+            form.UpdateProcess(new ProgressInfo { index = item.Index, cur = percent });
         }
 
         /// <summary>
@@ -449,8 +449,8 @@ namespace PDFConvert.bllConvert
                     int id = 2;
                     foreach (TextRow row in slides[i].Item3)
                     {
-                        long x = (long)(row.Left * 12700), y = (long)((slides[i].Item2 - row.Bottom - row.Size) * 12700);
-                        long cx = (long)Math.Max((slides[i].Item1 - row.Left) * 12700, 12700), cy = (long)(Math.Max(row.Size, 1) * 1.5 * 12700);
+                        long x = (long)(row.Left * EMU), y = (long)((slides[i].Item2 - row.Bottom - row.Size) * EMU);
+                        long cx = (long)Math.Max((slides[i].Item1 - row.Left) * EMU, EMU), cy = (long)(Math.Max(row.Size, 1) * 1.5 * EMU);
                         tree.Append("<p:sp><p:nvSpPr><p:cNvPr id=\"" + id + "\" name=\"Text " + id++ + "\"/><p:cNvSpPr txBox=\"1\"/><p:nvPr/></p:nvSpPr>"
                             + "<p:spPr><a:xfrm><a:off x=\"" + x + "\" y=\"" + Math.Max(y, 0) + "\"/><a:ext cx=\"" + cx + "\" cy=\"" + cy + "\"/></a:xfrm><a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom></p:spPr>"
                             + "<p:txBody><a:bodyPr wrap=\"none\" lIns=\"0\" tIns=\"0\" rIns=\"0\" bIns=\"0\"/><a:lstStyle/><a:p><a:r><a:rPr lang=\"en-US\" sz=\"" + (int)(Math.Max(row.Size, 1) * 100) + "\"/><a:t>"
@@ -461,7 +461,7 @@ namespace PDFConvert.bllConvert
                 }
                 Feed(pres, "<p:presentation " + PptNs + "><p:sldMasterIdLst><p:sldMasterId id=\"2147483648\" r:id=\"rId1\"/></p:sldMasterIdLst>"
                     + (slides.Count > 0 ? "<p:sldIdLst>" + ids + "</p:sldIdLst>" : "")
-                    + "<p:sldSz cx=\"" + (long)(width * 12700) + "\" cy=\"" + (long)(height * 12700) + "\"/><p:notesSz cx=\"6858000\" cy=\"9144000\"/></p:presentation>");
+                    + "<p:sldSz cx=\"" + (long)(width * EMU) + "\" cy=\"" + (long)(height * EMU) + "\"/><p:notesSz cx=\"6858000\" cy=\"9144000\"/></p:presentation>");
             }
         }
 

@@ -179,19 +179,19 @@ namespace PDFConvert.bllConvert
         }
 
         /// <summary>
-        /// 功能可接受的文件类型名称: pdf, image, word, excel, ppt, ebook, caj 依次取 s1..s7 (s8, s9 备用)
+        /// 功能可接受的文件类型名称 (txt, html 未用)
         /// </summary>
-        public static string GetFunFileExt(FORMAT format, string s1, string s2, string s3, string s4, string s5, string s6, string s7, string s8, string s9)
+        public static string GetFunFileExt(FORMAT format, string pdf, string image, string word, string excel, string ppt, string ebook, string caj, string txt, string html)
         {
             switch (GetExts(format))
             {
-                case EXT_IMAGE: return s2;
-                case EXT_WORD: return s3;
-                case EXT_EXCEL: return s4;
-                case EXT_PPT: return s5;
-                case EXT_EBOOK: return s6;
-                case EXT_CAJ: return s7;
-                default: return s1;
+                case EXT_IMAGE: return image;
+                case EXT_WORD: return word;
+                case EXT_EXCEL: return excel;
+                case EXT_PPT: return ppt;
+                case EXT_EBOOK: return ebook;
+                case EXT_CAJ: return caj;
+                default: return pdf;
             }
         }
 
