@@ -70,27 +70,27 @@ namespace PDFConvert.WinForm
         [STAThread]
         static void Main(string[] args)
         {  
-            string strName = "";
+            string shellFile = "";
 
             // The shell-passed path is appended to whatever win_RigthMenuParams already holds.
             // Launching with a.pdf and then b.pdf leaves "a.pdf", the separator string, then
             // "b.pdf". Only args[0] is used.
             if (args.Length != 0)
             {
-                string str01 = ini_config.read_ini("win_RigthMenuParams", "App");
-                if (string.IsNullOrEmpty(str01))
+                string shellPaths = ini_config.read_ini("win_RigthMenuParams", "App");
+                if (string.IsNullOrEmpty(shellPaths))
                 {
-                    str01 = args[0];
+                    shellPaths = args[0];
                 }
                 else
                 {
-                    str01 = str01 + "www.fenralix.com" + args[0];
+                    shellPaths = shellPaths + "www.fenralix.com" + args[0];
                 }
 
                 ini_config ini = new ini_config("config.ini");
-                ini.write_ini("win_RigthMenuParams", str01, "App");
+                ini.write_ini("win_RigthMenuParams", shellPaths, "App");
 
-                strName = args[0];
+                shellFile = args[0];
             }
 
             Application.EnableVisualStyles();
@@ -104,48 +104,46 @@ namespace PDFConvert.WinForm
             if (string.IsNullOrEmpty(iniLanguage))
             {
                 // 没有手动设置语言, 根据操作系统语言自动判断
-                string str01 = string.Empty;
-
                 // Falls back to the installed UI culture when the current culture name is empty,
                 // as it is for the invariant culture.
-                str01 = System.Threading.Thread.CurrentThread.CurrentCulture.Name.ToLower();
-                if ((string.IsNullOrEmpty(str01)) || string.Equals(str01, ""))
+                string language = System.Threading.Thread.CurrentThread.CurrentCulture.Name.ToLower();
+                if ((string.IsNullOrEmpty(language)) || string.Equals(language, ""))
                 {
-                    str01 = System.Globalization.CultureInfo.InstalledUICulture.Name.ToLower();
+                    language = System.Globalization.CultureInfo.InstalledUICulture.Name.ToLower();
                 }
 
                 // Mapped by prefix: "en-us" gives "en", "ja-jp" gives "ja", "zh-tw" or "zh-hk"
                 // gives "zh-tw", and any other name such as "zh-cn" or "de-de" gives "zh-cn".
-                if (str01.StartsWith("en"))
+                if (language.StartsWith("en"))
                 {
-                    str01 = "en";
+                    language = "en";
                 }
                 else
                 {
-                    if (str01.StartsWith("ja") || str01.EndsWith("jp"))
+                    if (language.StartsWith("ja") || language.EndsWith("jp"))
                     {
-                        str01 = "ja";
+                        language = "ja";
                     }
                     else
                     {
-                        if (str01.StartsWith("zh-tw") || str01.StartsWith("zh-hk"))
+                        if (language.StartsWith("zh-tw") || language.StartsWith("zh-hk"))
                         {
-                            str01 = "zh-tw";
+                            language = "zh-tw";
                         }
                         else
                         {
-                            if (string.IsNullOrEmpty(str01) || string.Equals(str01, ""))
+                            if (string.IsNullOrEmpty(language) || string.Equals(language, ""))
                             {
-                                str01 = "zh-cn";
+                                language = "zh-cn";
                             }
                             else
                             {
-                                str01 = "zh-cn";
+                                language = "zh-cn";
                             }
                         }
                     }
                 }
-                iniLanguage = str01.ToLower();
+                iniLanguage = language.ToLower();
             }
             else
             {
@@ -222,17 +220,16 @@ namespace PDFConvert.WinForm
             {
                 mainTitle = "没有发现Set.ini里面的MainTitle对应语言名称";
             }
-            RunForm(strName);
+            RunForm(shellFile);
 
         }
         private static void RunForm(string inFileName_Mouse)
         {
             bool createdNew;
-            string ProcessName = Process.GetCurrentProcess().ProcessName;
             // The mutex is named after the process, so a copy of the executable under another file
             // name gets its own mutex. When createdNew is true, initiallyOwned makes this process
             // the owner.
-            Mutex me = new Mutex(true, Process.GetCurrentProcess().ProcessName, out createdNew);
+            Mutex mutex = new Mutex(true, Process.GetCurrentProcess().ProcessName, out createdNew);
             if (createdNew)
             {
                 if ((new reg()).Is_Reg()) { appIsReg = true; } else { appIsReg = false; }
@@ -282,7 +279,7 @@ namespace PDFConvert.WinForm
 
                 // Reached only after Application.Run returns, that is, after the main form closes;
                 // the empty catch swallows a failed release.
-                try { me.ReleaseMutex(); }
+                try { mutex.ReleaseMutex(); }
                 catch { }
             }
             else
@@ -304,8 +301,8 @@ namespace PDFConvert.WinForm
                         // MainInfoText, lower-cased, so that window's text has to match this
                         // value.
                         string strMainInfo = ini_config.read_ini("MainInfoText", "App").ToLower();
-                        int handleCalendar = FindWindow(null, strMainInfo);
-                        if (handleCalendar != 0)
+                        int mainWindowHandle = FindWindow(null, strMainInfo);
+                        if (mainWindowHandle != 0)
                         {
                             // 发到进程里去
                             byte[] arrByte = System.Text.Encoding.Default.GetBytes(inFileName_Mouse);
@@ -320,7 +317,7 @@ namespace PDFConvert.WinForm
                             data.cbData = length + 1;
                             // SendMessage blocks until the running window has handled the message,
                             // so the path is delivered before this process exits.
-                            SendMessage(handleCalendar, WM_COPYDATA, 0, ref data);
+                            SendMessage(mainWindowHandle, WM_COPYDATA, 0, ref data);
                         }
                     }
                     catch { }

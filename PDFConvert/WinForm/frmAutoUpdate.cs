@@ -52,13 +52,11 @@ namespace PDFConvert.WinForm
             uctlTitle.Text = Program.mainTitle;
             pp.comPropertyLabel(Name, uctlTitle);
 
-            string Context1 = GetINI.Language_Load(iniLanguage, Name, "uctlContent1.Text");
-            uctlContent1.Text = Context1;
+            uctlContent1.Text = GetINI.Language_Load(iniLanguage, Name, "uctlContent1.Text");
             pp.comPropertyLabel(Name, uctlContent1);
 
 
-            string Context2 = GetINI.Language_Load(iniLanguage, Name, "uctlContent2.Text");
-            uctlContent2.Text = Context2;
+            uctlContent2.Text = GetINI.Language_Load(iniLanguage, Name, "uctlContent2.Text");
             pp.comPropertyLabel(Name, uctlContent2);
         }
 

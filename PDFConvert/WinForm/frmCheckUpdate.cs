@@ -19,7 +19,7 @@ namespace PDFConvert.WinForm
         private System.Windows.Forms.Label lblContent;
         private System.Windows.Forms.PictureBox pbTip;
         private System.Windows.Forms.PictureBox pbClose;
-        private PDFConvert.WinForm.Ucontrol.ucProgressBar1_ ucProgressBar1;
+        private PDFConvert.WinForm.Ucontrol.ucProgressBar ucProgressBar1;
         private System.Windows.Forms.Label uctlTitle;
         private System.Windows.Forms.Label lblOver;
         private System.Windows.Forms.Label lblConfirm;
@@ -63,8 +63,7 @@ namespace PDFConvert.WinForm
             spath01 = Application.StartupPath + "\\" + iniLanguage + "\\";
             spathicon = Application.StartupPath + "/images/";
 
-            string downloadTip = GetINI.Language_Load(iniLanguage, this.Name, "MSG_05");
-            lblContent.Text = downloadTip;
+            lblContent.Text = GetINI.Language_Load(iniLanguage, this.Name, "MSG_05");
 
             pbTip.BackgroundImage = Image.FromFile(spathicon + "frmCheckUpdate/tip01.png");
 
@@ -89,8 +88,7 @@ namespace PDFConvert.WinForm
             uctlTitle.Text = Program.mainTitle;
             clsxmlH.comPropertyLabel(this.Name, uctlTitle);
 
-            string content = GetINI.Language_Load(iniLanguage, this.Name, "uctlContent.Text");
-            lblContent.Text = content;
+            lblContent.Text = GetINI.Language_Load(iniLanguage, this.Name, "uctlContent.Text");
             clsxmlH.comPropertyLabel(this.Name, lblContent);
         }
         #endregion
@@ -105,7 +103,7 @@ namespace PDFConvert.WinForm
             this.lblOver = new System.Windows.Forms.Label();
             this.lblConfirm = new System.Windows.Forms.Label();
             this.uctlTitle = new System.Windows.Forms.Label();
-            this.ucProgressBar1 = new PDFConvert.WinForm.Ucontrol.ucProgressBar1_();
+            this.ucProgressBar1 = new PDFConvert.WinForm.Ucontrol.ucProgressBar();
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbTip)).BeginInit();
             this.SuspendLayout();
@@ -455,9 +453,6 @@ namespace PDFConvert.WinForm
             */
             #endregion
 
-            int max = 10;
-
-            Random ro = new Random(max);
             long tick = DateTime.Now.Ticks;
             Random ran = new Random((int)((tick & 0xffffffffL) | (tick >> 32)));
             int iRandNum = ran.Next();

@@ -64,12 +64,12 @@ namespace PDFConvert.WinForm
         {
             // Key value 27 cancels and shows lblOver's pressed color; key value 13 or 32 accepts
             // and shows the confirm label's pressed color.
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 lblOver.BackColor = System.Drawing.ColorTranslator.FromHtml("#eb8f13");
                 DialogResult = DialogResult.Cancel; this.Close();
             }
-            if (e.KeyValue == 13 || e.KeyValue == 32) { lblConfirm.BackColor = System.Drawing.ColorTranslator.FromHtml("#1e60cb"); DialogResult = DialogResult.OK; this.Close(); }
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Space) { lblConfirm.BackColor = System.Drawing.ColorTranslator.FromHtml("#1e60cb"); DialogResult = DialogResult.OK; this.Close(); }
         }
 
         /// <summary>

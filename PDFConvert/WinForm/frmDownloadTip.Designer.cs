@@ -20,7 +20,7 @@ namespace PDFConvert.WinForm
             this.lblPrompt2 = new System.Windows.Forms.Label();
             this.pbClose = new System.Windows.Forms.PictureBox();
             this.uctlTitle = new PDFConvert.WinForm.Ucontrol.ucBufferLabel();
-            this.ucProgressBarCircular2_1 = new PDFConvert.WinForm.Ucontrol.ucProgressBarCircular2_();
+            this.ucProgressBarCircular2_1 = new PDFConvert.WinForm.Ucontrol.ucProgressBarCircular();
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).BeginInit();
             this.SuspendLayout();
             // 
@@ -100,7 +100,7 @@ namespace PDFConvert.WinForm
             this.PerformLayout();
         }
 
-        private PDFConvert.WinForm.Ucontrol.ucProgressBarCircular2_ ucProgressBarCircular2_1;
+        private PDFConvert.WinForm.Ucontrol.ucProgressBarCircular ucProgressBarCircular2_1;
         private System.Windows.Forms.Label lblPrompt1;
         private System.Windows.Forms.Label lblPrompt2;
         private System.Windows.Forms.PictureBox pbClose;

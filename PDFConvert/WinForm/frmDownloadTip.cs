@@ -69,7 +69,7 @@ namespace PDFConvert.WinForm
         private string filename = string.Empty;
         private void frmDownloadTip_Load(object sender, EventArgs e)
         {
-            threadGetVersion();
+            threadDownloadFile();
         }
 
         private void pbClose_MouseClick(object sender, MouseEventArgs e)
@@ -97,7 +97,7 @@ namespace PDFConvert.WinForm
             pbClose.BackgroundImage = Image.FromFile(spathicon + @"childClose/close_03.png");
         }
 
-        private void threadGetVersion()
+        private void threadDownloadFile()
         {
             try
             {
@@ -130,8 +130,6 @@ namespace PDFConvert.WinForm
             //随机文件名
             if (ifRandom)
             {
-                int intCode = 10; //默认是10位数
-                Random objRandom = new Random(intCode);
                 long lngTicks = DateTime.Now.Ticks;
                 Random rndNum = new Random(unchecked((int)lngTicks) | unchecked((int)(lngTicks >> 32)));
                 int code = rndNum.Next(); //生成随机数
@@ -146,11 +144,11 @@ namespace PDFConvert.WinForm
 
             try
             {
-                HttpWebRequest getContentLength = (HttpWebRequest)HttpWebRequest.Create(urlDownload);
-                HttpWebResponse getContentLengthRe = (HttpWebResponse)getContentLength.GetResponse();
-                long cl = getContentLengthRe.ContentLength;
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(urlDownload);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                long cl = response.ContentLength;
 
-                Stream input = getContentLengthRe.GetResponseStream();
+                Stream input = response.GetResponseStream();
                 Stream output = new FileStream(upPath, FileMode.Create);
 
                 long total = 0;

@@ -68,7 +68,7 @@ namespace PDFConvert.WinForm
 
         private void frmEmail_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27) { DialogResult = DialogResult.Cancel; this.Close(); }
+            if (e.KeyCode == Keys.Escape) { DialogResult = DialogResult.Cancel; this.Close(); }
         }
 
         #region lblClose

@@ -67,7 +67,7 @@ namespace PDFConvert.WinForm
 
         private void txtPassword_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 SaveSetting();
             }
@@ -75,7 +75,7 @@ namespace PDFConvert.WinForm
 
         private void frmMain01Setting01_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27) { DialogResult = DialogResult.Cancel; this.Close(); }
+            if (e.KeyCode == Keys.Escape) { DialogResult = DialogResult.Cancel; this.Close(); }
         }
 
         #region lblClose

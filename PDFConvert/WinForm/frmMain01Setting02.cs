@@ -78,7 +78,7 @@ namespace PDFConvert.WinForm
 
         private void txtPage_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 SaveSetting();
             }
@@ -86,7 +86,7 @@ namespace PDFConvert.WinForm
 
         private void frmMain01Setting02_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27) { DialogResult = DialogResult.Cancel; this.Close(); }
+            if (e.KeyCode == Keys.Escape) { DialogResult = DialogResult.Cancel; this.Close(); }
         }
 
         #region lblClose

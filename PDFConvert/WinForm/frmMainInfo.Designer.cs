@@ -68,7 +68,7 @@ namespace PDFConvert.WinForm
             this.pltext = new PDFConvert.WinForm.Ucontrol.ucPanelBuffer();
             this.uctblPage = new PDFConvert.WinForm.Ucontrol.ucTextBoxBorder();
             this.picConvertstep = new PDFConvert.WinForm.Ucontrol.ucBufferPicture();
-            this.cpbLoading = new PDFConvert.WinForm.Ucontrol.ucProgressBarCircular2_();
+            this.cpbLoading = new PDFConvert.WinForm.Ucontrol.ucProgressBarCircular();
             this.lviewFile = new PDFConvert.WinForm.Ucontrol.ucListViewPlus();
             this.pnlCParameter = new PDFConvert.WinForm.Ucontrol.ucPanelBuffer();
             this.pnlPdfword = new PDFConvert.WinForm.Ucontrol.ucPanelBuffer();
@@ -1531,6 +1531,6 @@ namespace PDFConvert.WinForm
         /// <summary>
         /// 切换功能时复位的进度环
         /// </summary>
-        private PDFConvert.WinForm.Ucontrol.ucProgressBarCircular2_ cpbLoading;
+        private PDFConvert.WinForm.Ucontrol.ucProgressBarCircular cpbLoading;
     }
 }

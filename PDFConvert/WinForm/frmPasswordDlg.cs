@@ -48,8 +48,7 @@ namespace PDFConvert.WinForm
             string content = PDFConvert.bllBase.GetINI.Language_Load(iniLanguage, Name, "uctlContent1.Text");
             uctlContent1.Text = content;
             xmlHelper.comPropertyLabel(this.Name, uctlContent1);
-            string sImgPath = Application.StartupPath + "/images/";
-            uctlContent1.Image = Image.FromFile(sImgPath + "jiami.png");
+            uctlContent1.Image = Image.FromFile(spathicon + "jiami.png");
 
             content = PDFConvert.bllBase.GetINI.Language_Load(iniLanguage, Name, "uctlContent2.Text");
             uctlContent2.Text = content;
@@ -74,10 +73,10 @@ namespace PDFConvert.WinForm
             //显原文件名
             if (file_name.Length > 18)
             {
-                string firSrt = pubMethod.GetFirstString(file_name, 20) + ".." + Path.GetExtension(file_name);
+                string shortName = pubMethod.GetFirstString(file_name, 20) + ".." + Path.GetExtension(file_name);
                 toolTip1.SetToolTip(lblFileName, file_name);
                 toolTip1.Active = true;
-                lblFileName.Text = firSrt;
+                lblFileName.Text = shortName;
             }
             else
             {

@@ -63,7 +63,7 @@ namespace PDFConvert.WinForm
 
         private void txtWater_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 SaveSetting();
             }
@@ -71,7 +71,7 @@ namespace PDFConvert.WinForm
 
         private void frmWatermark_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27) { DialogResult = DialogResult.Cancel; this.Close(); }
+            if (e.KeyCode == Keys.Escape) { DialogResult = DialogResult.Cancel; this.Close(); }
         }
 
         #region lblClose

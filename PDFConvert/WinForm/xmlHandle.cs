@@ -103,7 +103,6 @@ namespace PDFConvert.WinForm
            
             xmlRead(formName, obj.Name);
 
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -136,7 +135,6 @@ namespace PDFConvert.WinForm
         public void comPropertyucPicNavigationBar(string formName, PDFConvert.WinForm.Ucontrol.ucPicNavigationBar[] obj)
         {
             xmlRead(formName, "oneNav");
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -161,7 +159,6 @@ namespace PDFConvert.WinForm
         public void comPropertyTmenu(string formName, System.Windows.Forms.Label[] obj)
         {
             xmlRead(formName, "twoNav");
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -186,7 +183,6 @@ namespace PDFConvert.WinForm
         public void comPropertyListView(string formName, PDFConvert.WinForm.Ucontrol.ucListViewPlus obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -211,7 +207,6 @@ namespace PDFConvert.WinForm
         {
            
             xmlRead(formName, obj.Name);
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -280,7 +275,6 @@ namespace PDFConvert.WinForm
         public void comPropertyTextBox(string formName, System.Windows.Forms.TextBox obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -339,7 +333,6 @@ namespace PDFConvert.WinForm
         public void comPropertyCLabel(string formName, System.Windows.Forms.Label obj)
         {
             xmlRead(formName, "qqtelwebsite");
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -372,7 +365,6 @@ namespace PDFConvert.WinForm
         public void comPropertyCLabelR(string formName, System.Windows.Forms.Label obj)
         {
             xmlRead(formName, "qqtelright");
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -405,7 +397,6 @@ namespace PDFConvert.WinForm
         public void comPropertyCLinkLabel(string formName, System.Windows.Forms.LinkLabel obj)
         {
             xmlRead(formName, "qqwebsitelink");
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -437,7 +428,6 @@ namespace PDFConvert.WinForm
         public void comPropertyMenuStrip(string formName, System.Windows.Forms.ContextMenuStrip obj)
         {
             xmlRead(formName, "ContextMenuStrip");
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {
@@ -464,7 +454,6 @@ namespace PDFConvert.WinForm
         public void comPropertyUcTextBoxListView(string formName, PDFConvert.WinForm.Ucontrol.ucTextBoxListView obj)
         {
             xmlRead(formName, obj.Name);
-            FontConverter converter = new FontConverter();
             FontFamily font;
             try
             {

@@ -162,11 +162,11 @@ namespace PDFConvert.WinForm.Ucontrol
             // client-area drawing cannot reach.
             if (m.Msg == 0x000F || m.Msg == 0x0133)
             {
-                IntPtr hWnd = GetWindowDC(m.HWnd);
+                IntPtr hDC = GetWindowDC(m.HWnd);
                 // A zero DC means nothing can be drawn, so both the border and the placeholder are
                 // skipped.
-                if (hWnd.ToInt32() == 0) return;//画布 
-                using (Graphics gh = Graphics.FromHdc(hWnd))
+                if (hDC.ToInt32() == 0) return;//画布 
+                using (Graphics gh = Graphics.FromHdc(hDC))
                 {
                     if (this.BorderStyle == BorderStyle.FixedSingle)//画图
                     {
@@ -189,7 +189,7 @@ namespace PDFConvert.WinForm.Ucontrol
                 m.Result = IntPtr.Zero;
                 // The DC is released only after the Graphics made by FromHdc has been disposed at
                 // the end of the using block.
-                ReleaseDC(m.HWnd, hWnd); 
+                ReleaseDC(m.HWnd, hDC); 
             }
             // The placeholder is painted again after each 0x000F message so that the native paint
             // does not leave it erased.
