@@ -35,11 +35,11 @@ namespace BelbeLia
     }
     public static int HiWord(int dword)
     {
-      return (int)(dword >> 16);
+      return dword >> 16;
     }
-    public static int LoWrod(int dword)
+    public static int LoWord(int dword)
     {
-      return (int)(dword & 0xffff);
+      return dword & 0xffff;
     }
 
     public static IntPtr DelegateToJsFastCall(Delegate d)

@@ -52,8 +52,7 @@ namespace PDFConvert
         /// </summary>
         public static bool ShowMessage(string message, string type, bool isShowCancelButton = false)
         {
-            WinMessageBox box = new WinMessageBox();
-            return box.ShowMessage(message, isShowCancelButton);
+            return new WinMessageBox().ShowMessage(message, isShowCancelButton);
         }
 
         partial void ShowFailed(List<ItemInfomation> failedList)

@@ -56,7 +56,7 @@ namespace PDFConvert
         /// <summary>
         /// 程序正在退出: 不再开始新的转换
         /// </summary>
-        public bool IsAppExist { get; set; }
+        public bool IsAppExit { get; set; }
 
         public event EventHandler StartConverted;
 
@@ -129,7 +129,7 @@ namespace PDFConvert
                 ConvertJob job;
                 lock (m_LockObject)
                 {
-                    if (m_Queue.Count == 0 || IsAppExist)
+                    if (m_Queue.Count == 0 || IsAppExit)
                     {
                         m_Queue.Clear();
                         break;
@@ -198,11 +198,11 @@ namespace PDFConvert
         /// </summary>
         private bool IsReady(ItemInfomation item)
         {
-            while (item.Status == StatusType.Paused && !IsAppExist)
+            while (item.Status == StatusType.Paused && !IsAppExit)
             {
                 Thread.Sleep(200);
             }
-            return item.Status == StatusType.Converting && !IsAppExist;
+            return item.Status == StatusType.Converting && !IsAppExit;
         }
 
         private void SetFailed(ItemInfomation item, Exception ex, List<ItemInfomation> failedList)

@@ -58,15 +58,12 @@ namespace PDFConvert
         /// </summary>
         private ObservableCollection<ItemInfomation> m_ConvertList = new ObservableCollection<ItemInfomation>();
 
-        private object m_LockObject = new object();
         /// <summary>
         /// Source paths of every row in m_ConvertList, used by AddFiles to reject a path already
         /// present; every removal from the list removes the path here too.
         /// </summary>
         private List<string> m_FileNameList = new List<string>();
 
-
-        private Queue<ItemInfomation> m_Queue = new Queue<ItemInfomation>();
         public PageFileList(ConvertFormat format)
         {
             InitializeComponent();
@@ -277,8 +274,8 @@ namespace PDFConvert
             }
 
             List<ItemInfomation> itemList = new List<ItemInfomation>();
-            List<ItemInfomation> yiDuList = new List<ItemInfomation>();
-            Dictionary<string, int> nameList = new Dictionary<string, int>();
+            List<ItemInfomation> readingList = new List<ItemInfomation>();
+            Dictionary<string, int> nameCounts = new Dictionary<string, int>();
             for (int i = 0; i < m_ConvertList.Count; i++)
             {
                 ItemInfomation itemInfo = m_ConvertList[i];
@@ -290,7 +287,7 @@ namespace PDFConvert
                 // just that row.
                 if (itemInfo.TotalPagesStr == "读取中")
                 {
-                    yiDuList.Add(itemInfo);
+                    readingList.Add(itemInfo);
                 }
                 else
                 {
@@ -298,19 +295,19 @@ namespace PDFConvert
                     // Names are counted without folder or extension, so C:\a\report.pdf and
                     // D:\b\report.png both count toward "report" and, with OutMode "1", stop the
                     // conversion.
-                    string fn = Path.GetFileNameWithoutExtension(itemInfo.SourceFilePath);
-                    if (nameList.ContainsKey(fn))
+                    string baseName = Path.GetFileNameWithoutExtension(itemInfo.SourceFilePath);
+                    if (nameCounts.ContainsKey(baseName))
                     {
-                        nameList[fn] += 1;
+                        nameCounts[baseName] += 1;
                     }
                     else
                     {
-                        nameList.Add(fn, 1);
+                        nameCounts.Add(baseName, 1);
                     }
                 }
             }
 
-            if (yiDuList.Count > 0)
+            if (readingList.Count > 0)
             {
                 FileConvertChannel.ShowMessage("当前文件页面正在读取中，请读取结束后再进行转换操作。", "Error");
                 return;
@@ -324,9 +321,9 @@ namespace PDFConvert
 
             if (SystemInfos.Singleton.OutMode == "1")
             {
-                foreach (int va in nameList.Values)
+                foreach (int count in nameCounts.Values)
                 {
-                    if (va > 1)
+                    if (count > 1)
                     {
                         FileConvertChannel.ShowMessage("当前转换列表中有相同的文件名称，请检查!", "Error");
                         return;
@@ -682,25 +679,23 @@ namespace PDFConvert
 
         private void FileExtension_Checked(object sender, RoutedEventArgs e)
         {
-            CheckBox checkbox = sender as CheckBox;
             // Checked stores NotePat "0", which InitUI reads back as rbDocx checked.
-            SystemInfos.Singleton.NotePat = checkbox.IsChecked.Value ? "0" : "1";
+            SystemInfos.Singleton.NotePat = (sender as CheckBox).IsChecked.Value ? "0" : "1";
         }
 
         private void Grid_Drop(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                List<string> data = new List<string>();
+                List<string> files = new List<string>();
 
-                foreach (string item in (string[])e.Data.GetData(DataFormats.FileDrop))
+                foreach (string path in (string[])e.Data.GetData(DataFormats.FileDrop))
                 {
                     // Every dropped path, file or folder, is expanded by GetAllFiles, and the
                     // combined list then goes through the same checks in AddFiles.
-                    List<string> fileList = FileConvertChannel.GetAllFiles(item);
-                    data.AddRange(fileList.ToArray());
+                    files.AddRange(FileConvertChannel.GetAllFiles(path));
                 }
-                AddFiles((data as List<string>).ToArray());
+                AddFiles(files.ToArray());
             }
         }
 

@@ -96,7 +96,7 @@ namespace PDFConvert
             // Settings are saved on close, so the output folder, mode and menu choice persist to
             // the next start.
             SystemInfos.Singleton.SaveConfig();
-            FileConvertChannel.Singleton.IsAppExist = true;
+            FileConvertChannel.Singleton.IsAppExit = true;
         }
 
         private void Singleton_DialogOpened(object sender, EventArgs e)

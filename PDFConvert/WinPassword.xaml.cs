@@ -53,8 +53,7 @@ namespace PDFConvert
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
             // Leading and trailing spaces are removed before the password is stored on the item.
-            var password = this.txtPassword.Password.Trim();
-            this.m_Item.Password = password;
+            this.m_Item.Password = this.txtPassword.Password.Trim();
             var pageCount = m_Convert.GetPageCount(m_Item);
             // -1 from GetPageCount means the password was rejected; the item keeps the wrong
             // password until the next attempt overwrites it.
@@ -90,7 +89,7 @@ namespace PDFConvert
                 // dragging the title bar cannot crash the dialog.
                 DragMove();
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
     }

@@ -31,7 +31,7 @@ namespace PDFConvert
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
             // The flag is set before shutdown, the same as when the main window closes.
-            FileConvertChannel.Singleton.IsAppExist = true;
+            FileConvertChannel.Singleton.IsAppExit = true;
             // false tells the caller that the application is going to exit, not continue.
             DialogResult = false;
             Update();

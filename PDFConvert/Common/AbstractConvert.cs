@@ -90,8 +90,8 @@ namespace PDFConvert.Common
             {
                 foreach (string part in range.Split(','))
                 {
-                    string[] ab = part.Split('-');
-                    int first = int.Parse(ab[0]), last = int.Parse(ab[ab.Length - 1]);
+                    string[] ends = part.Split('-');
+                    int first = int.Parse(ends[0]), last = int.Parse(ends[ends.Length - 1]);
                     for (int page = Math.Min(first, last); page <= Math.Max(first, last) && page <= item.TotalPages; page++)
                     {
                         pages.Add(page);

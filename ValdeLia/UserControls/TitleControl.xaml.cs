@@ -79,10 +79,10 @@ namespace ValdeLia.UserControls
         /// <summary>
         /// 打开菜单方法
         /// </summary>
-        private void SetContextMenuOpen(ContextMenu menu, Button btn, PlacementMode pop)
+        private void SetContextMenuOpen(ContextMenu menu, Button btn, PlacementMode placement)
         {
             menu.PlacementTarget = btn;
-            menu.Placement = pop;
+            menu.Placement = placement;
             menu.IsOpen = true;
         }
 

@@ -2,7 +2,7 @@
  * Relays account and prompt notifications through one shared ActionPublisher instance, reached via
  * Singleton. Listeners attach handlers to the public Action fields or to the two events. Senders
  * call the matching On method, which runs every attached handler in order and does nothing when
- * none is attached. IsAppExist is a plain flag that any caller can set, while IsFinished starts
+ * none is attached. IsAppExit is a plain flag that any caller can set, while IsFinished starts
  * true and can be set only inside the class.
  */
 using System;
@@ -26,7 +26,7 @@ namespace ValdeLia.Utility
         /// <summary>
         /// App是否已经存在
         /// </summary>
-        public bool IsAppExist { get; set; }
+        public bool IsAppExit { get; set; }
 
         public bool IsFinished { get; private set; }
 
