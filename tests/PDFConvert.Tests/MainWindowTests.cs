@@ -65,7 +65,7 @@ namespace PDFConvert.Tests
             return GetINI.Language_Load(lang, "frmMainInfo", key);
         }
 
-        // A1: the program itself (Program.Main) takes the language from config.ini (alias "JP" -> ja), the title from
+        // The program itself (Program.Main) takes the language from config.ini (alias "JP" -> ja), the title from
         // Set.ini [Install] MainTitle_Japanese, and the shown window records that title as MainInfoText
         [Fact]
         public void Start_takes_the_language_from_config_and_the_title_from_SetIni()
@@ -90,7 +90,7 @@ namespace PDFConvert.Tests
             }
         }
 
-        // A2: a path stored by Program.Main in win_RigthMenuParams is queued when the window is shown; the
+        // A path stored by Program.Main in win_RigthMenuParams is queued when the window is shown; the
         // "start now?" question is answered No; the row shows the file name and then its page count
         [Fact]
         public void Path_from_the_command_line_is_queued_when_the_window_is_shown()
@@ -120,7 +120,7 @@ namespace PDFConvert.Tests
             }
         }
 
-        // A3: a dropped PDF is added; dropping it again and a file of another type is refused with their messages
+        // A dropped PDF is added; dropping it again and a file of another type is refused with their messages
         [Fact]
         public void Drop_refuses_a_duplicate_and_a_wrong_type()
         {
@@ -142,7 +142,7 @@ namespace PDFConvert.Tests
             }
         }
 
-        // A4: the function labels switch the format and show the option strip of the function
+        // The function labels switch the format and show the option strip of the function
         [Fact]
         public void Function_labels_show_their_option_strip()
         {
@@ -160,7 +160,7 @@ namespace PDFConvert.Tests
             }
         }
 
-        // A6: the start-up work (onlyRunOnce, on its own thread once the window is activated) leaves the page-range
+        // The start-up work (onlyRunOnce, on its own thread once the window is activated) leaves the page-range
         // cell's box to the window's thread, so that it takes clicks and keys
         [Fact]
         public void Start_up_work_leaves_the_page_range_box_to_the_window()
@@ -184,7 +184,7 @@ namespace PDFConvert.Tests
             }
         }
 
-        // A5: starting with no output folder asks for one instead of failing; a merge list whose non-PDF row is
+        // Starting with no output folder asks for one instead of failing; a merge list whose non-PDF row is
         // dropped keeps too few files and does not start
         [Fact]
         public void Start_refuses_no_output_folder_and_a_merge_left_with_one_PDF()
@@ -207,7 +207,7 @@ namespace PDFConvert.Tests
             }
         }
 
-        // A8: clearing asks with frmClearListTips; Cancel keeps the rows, OK empties the list
+        // Clearing asks with frmClearListTips; Cancel keeps the rows, OK empties the list
         [Fact]
         public void Clearing_the_list_asks_first()
         {

@@ -115,7 +115,7 @@ namespace PDFConvert.Tests
             Assert.Equal("http://www.update-server.example/files/PDF_Update.exe", UrlDownload.GetValue(null));
         }
 
-        // A13: the quiet check at start downloads the offered version; an installer without a valid signature is
+        // The quiet check at start downloads the offered version; an installer without a valid signature is
         // neither offered nor kept (no signature can be checked under Mono, so here every download is refused)
         [Fact]
         public void QuietUpdateRefusesAnUnsignedDownload()
@@ -132,7 +132,7 @@ namespace PDFConvert.Tests
             Assert.False(File.Exists(update));
         }
 
-        // A13: the add-on download dialog fetches on its own thread and closes on the dialog's thread; an installer
+        // The add-on download dialog fetches on its own thread and closes on the dialog's thread; an installer
         // without a valid signature ends it as a failed download does (here every download: no signature check)
         [Fact]
         public void DownloadDialogChangesItselfOnItsOwnThread()
