@@ -635,15 +635,19 @@ namespace PDFConvert.WinForm
                         Application.StartupPath + "\\pdf2word.dll");
                 }
                 DialogResult dr;
-                frmDownloadTip dt = new frmDownloadTip();
-                dt.StartPosition = FormStartPosition.CenterParent;
-                dt.urlDownload = url;
-                dt.softName = "Pdf2WordSDK";
-                dt.ifRandom = false;
-                dt.ifUnzip = false;
-                dt.ifdel = false;
-                dt.hasFile = newPath;
-                dr = dt.ShowDialog();
+                //下载框要建在界面线程上, 它经界面线程改自己
+                this.Invoke((MethodInvoker)delegate
+                {
+                    frmDownloadTip dt = new frmDownloadTip();
+                    dt.StartPosition = FormStartPosition.CenterParent;
+                    dt.urlDownload = url;
+                    dt.softName = "Pdf2WordSDK";
+                    dt.ifRandom = false;
+                    dt.ifUnzip = false;
+                    dt.ifdel = false;
+                    dt.hasFile = newPath;
+                    dr = dt.ShowDialog();
+                });
                 string installerPath = Application.StartupPath + "\\update\\Pdf2WordSDK.exe";
                 try
                 {

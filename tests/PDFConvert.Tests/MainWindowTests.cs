@@ -161,14 +161,16 @@ namespace PDFConvert.Tests
         }
 
         // The start-up work (onlyRunOnce, on its own thread once the window is activated) leaves the page-range
-        // cell's box to the window's thread, so that it takes clicks and keys
+        // cell's box and, in edit mode, the SDK download dialog to the window's thread, so that the box takes clicks
+        // and keys and the dialog changes itself on the thread that shows it
         [Fact]
-        public void Start_up_work_leaves_the_page_range_box_to_the_window()
+        public void Start_up_work_leaves_the_page_range_box_and_the_download_dialog_to_the_window()
         {
             using (frmMainInfo frm = new frmMainInfo())
             {
                 IntPtr handle = frm.Handle;
-                Modal.Run(() =>
+                bool tipOnWindow = false;
+                string log = UpdateCheckTests.Serve(() => Modal.Run(() =>
                 {
                     Modal.Call(frm, "MainInfo_Activated", frm, EventArgs.Empty);
                     for (int i = 0; i < 300 && !Modal.Field<bool>(frm, "loadComplete"); i++)
@@ -176,11 +178,13 @@ namespace PDFConvert.Tests
                         Application.DoEvents();
                         Thread.Sleep(50);
                     }
-                });
+                }, f => tipOnWindow |= f is frmDownloadTip && !f.InvokeRequired), "size=65536", "delay=200", "fail=1");
                 frm.isClose = true;
                 Control box = Modal.Field<Control>(frm, "uctblPage");
                 Assert.True(box.IsHandleCreated);
                 Assert.False(box.InvokeRequired);
+                Assert.Contains("download http://www.updates.example/pdf/update/ver2/pdfconverter/pdf2word/", log);
+                Assert.True(tipOnWindow);
             }
         }
 

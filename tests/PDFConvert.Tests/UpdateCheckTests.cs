@@ -20,7 +20,7 @@ namespace PDFConvert.Tests
         private static readonly FieldInfo UrlDownload = typeof(frmCheckUpdate).GetField("urlDownload", BindingFlags.NonPublic | BindingFlags.Static);
 
         // runs act against a stand-in started with these settings, reached as the proxy; returns the stand-in's log
-        private static string Serve(System.Action act, params string[] settings)
+        internal static string Serve(System.Action act, params string[] settings)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
